@@ -1,0 +1,45 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Difficulty screen. Each button sets APIConsts.gameLevel and then loads GameConst.CurrentScene.
+/// </summary>
+public class MenuSelectLevel : BaseMenuController {
+	public Button easy;
+	public Button normal;
+	public Button hard;
+
+	// Use this for initialization
+	void Start () {
+	 	base.Initialize();
+	}
+
+	public void OnButtonEasyClicked()
+	{
+		// Easy is 10, normal 20 and hard 50; the value is set before the scene load starts.
+		APIConsts.gameLevel = 10;
+		Utils.PlaySound(GameConst.GameSound.sfx_button);
+		Utils.LoadLevel(GameConst.CurrentScene);
+		
+	}
+
+	public void OnButtonHardClicked()
+	{
+		APIConsts.gameLevel = 50;
+		Utils.PlaySound(GameConst.GameSound.sfx_button);
+		Utils.LoadLevel(GameConst.CurrentScene);
+	}
+
+	public void OnButtonNormalClicked()
+	{
+		APIConsts.gameLevel = 20;
+		Utils.PlaySound(GameConst.GameSound.sfx_button);
+		Utils.LoadLevel(GameConst.CurrentScene);
+	}
+
+	public  void OnButtonBackClicked()
+	{
+		Utils.PlaySound(GameConst.GameSound.sfx_button_back);
+		GameHelper.Instance.menuManager.Back(GameConst.GameMenu.NONE);
+	}
+}

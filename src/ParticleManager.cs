@@ -1,0 +1,173 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Spawns particle prefabs, gives every renderer the same sorting layer and order, starts them, and
+/// despawns them through TrashMan after a delay.
+/// </summary>
+public class ParticleManager : MonoBehaviour
+{
+    public ParticleManager()
+    {
+    }
+
+    public GameObject CloneParticle(GameObject template, Vector3 pos, string layerName, int order, float destroyTime, GameObject parent = null)
+    {
+        GameObject particleObject = (GameObject)GameObject.Instantiate(template, pos, Quaternion.identity);
+        if (parent != null)
+        {
+            particleObject.transform.parent = parent.transform;
+        }
+        else
+        {
+            // With no parent, the clone goes under this manager, which is what DestroyAllParticle
+            // searches.
+            particleObject.transform.parent = this.transform;
+        }
+        ParticleSystem particle = particleObject.GetComponent<ParticleSystem>();
+        if (particle != null)
+        {
+            // Every particle object is expected to carry a Renderer; if one is missing,
+            // GetComponent returns null and this line throws.
+            particle.GetComponent<Renderer>().sortingLayerName = layerName;
+            particle.GetComponent<Renderer>().sortingOrder = order;
+            particle.Play();
+        }
+        // GetComponentsInChildren includes the root's own component, so the root's layer, order
+        // and Play are applied again here.
+        ParticleSystem[] childPaticles = particleObject.GetComponentsInChildren<ParticleSystem>();
+        if (childPaticles.Length > 0)
+        {
+            foreach (ParticleSystem childPariticle in childPaticles)
+            {
+                childPariticle.GetComponent<Renderer>().sortingLayerName = layerName;
+                childPariticle.GetComponent<Renderer>().sortingOrder = order;
+                childPariticle.Play();
+            }
+        }
+        DestroyGameObject(particleObject, destroyTime);
+        return particleObject;
+    }
+
+    /// <summary>
+    /// Emitter variant. When IsEnit is false, a burst of emitNo particles is emitted first; in both
+    /// cases continuous emission is then switched on.
+    /// </summary>
+    public GameObject CloneParticleEmitter(GameObject template, Vector3 pos, string layerName, int order, int emitNo, float destroyTime, bool IsEnit = true, GameObject parent = null)
+    {
+        GameObject particleObject = (GameObject)GameObject.Instantiate(template, pos, Quaternion.identity);
+        if (parent != null)
+        {
+            particleObject.transform.parent = parent.transform;
+        }
+        else
+        {
+            particleObject.transform.parent = this.transform;
+        }
+        ParticleEmitter particle = particleObject.GetComponent<ParticleEmitter>();
+        if (particle != null)
+        {
+            particle.GetComponent<Renderer>().sortingLayerName = layerName;
+            particle.GetComponent<Renderer>().sortingOrder = order;
+            if (!IsEnit)
+            {
+                particle.Emit(emitNo);
+            }
+            particle.emit = true;
+        }
+        ParticleEmitter[] childPaticles = particleObject.GetComponentsInChildren<ParticleEmitter>();
+        foreach (ParticleEmitter childPariticle in childPaticles)
+        {
+            childPariticle.GetComponent<Renderer>().sortingLayerName = layerName;
+            childPariticle.GetComponent<Renderer>().sortingOrder = order;
+            if (!IsEnit)
+            {
+                childPariticle.Emit(emitNo);
+            }
+            childPariticle.emit = true;
+        }
+        DestroyGameObject(particleObject, destroyTime);
+        return particleObject;
+    }
+
+    public void CloneParticle(GameObject template, Vector3 pos, string layerName, int order, Quaternion rotation, float destroyTime, GameObject parent = null)
+    {
+        GameObject particleObject = (GameObject)GameObject.Instantiate(template, pos, Quaternion.identity);
+        // The rotation is applied after spawning. This overload returns nothing, so callers cannot
+        // keep the object.
+        particleObject.transform.rotation = rotation;
+        if (parent != null)
+        {
+            particleObject.transform.parent = parent.transform;
+        }
+        else
+        {
+            particleObject.transform.parent = this.transform;
+        }
+        ParticleSystem particle = particleObject.GetComponent<ParticleSystem>();
+        if (particle != null)
+        {
+            particle.GetComponent<Renderer>().sortingLayerName = layerName;
+            particle.GetComponent<Renderer>().sortingOrder = order;
+            particle.Play();
+        }
+        ParticleSystem[] childPaticles = particleObject.GetComponentsInChildren<ParticleSystem>();
+        if (childPaticles.Length > 0)
+        {
+            foreach (ParticleSystem childPariticle in childPaticles)
+            {
+                childPariticle.GetComponent<Renderer>().sortingLayerName = layerName;
+                childPariticle.GetComponent<Renderer>().sortingOrder = order;
+                childPariticle.Play();
+            }
+        }
+        DestroyGameObject(particleObject, destroyTime);
+    }
+
+
+    private void DestroyGameObject(GameObject obj, float delayTime)
+    {
+        // The delay is in seconds. The coroutine runs on this manager, so StopAllCoroutines in
+        // DestroyAllParticle cancels every pending despawn.
+        StartCoroutine(DestroyWithDelay(obj,delayTime));
+    }
+
+    IEnumerator DestroyWithDelay(GameObject obj, float delayTime)
+    {
+        yield return new WaitForSeconds(delayTime);
+        // The object may already be gone, for example despawned by DestroyAllParticle, and Unity's
+        // null check covers destroyed objects.
+        if (obj != null)
+        {
+            TrashMan.despawn(obj);
+        }
+    }
+
+    public void DestroyAllParticle()
+    {
+        try
+        {
+            // Pending timed despawns are cancelled first. Then every particle object under this
+            // manager is despawned with zero delay, both ParticleSystem and ParticleEmitter kinds.
+            StopAllCoroutines();
+
+            ParticleSystem[] childPaticles = GetComponentsInChildren<ParticleSystem>();
+            if (childPaticles.Length > 0)
+            {
+                foreach (ParticleSystem childPariticle in childPaticles)
+                {
+                    StartCoroutine(DestroyWithDelay(childPariticle.gameObject,0));
+                }
+            }
+            ParticleEmitter[] childEmittePaticles = GetComponentsInChildren<ParticleEmitter>();
+            foreach (ParticleEmitter childPariticle in childEmittePaticles)
+            {
+                StartCoroutine(DestroyWithDelay(childPariticle.gameObject,0));
+            }
+        }
+        catch(System.Exception ex)
+        {
+            Debug.Log(ex.Message);
+        }
+    }
+}
