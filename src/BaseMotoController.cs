@@ -777,7 +777,7 @@ public class BaseMotoController : Photon.PunBehaviour
         aiRespawnController = GetComponent<AIRespawnController>();
 
         // Checks start only after prerace and intro end, and stop when the status leaves Racing.
-        while (raceStatus == RaceStatus.Prerace || raceStatus == RaceStatus.Intro)
+        while (raceStatus == RaceStatus.Idle || raceStatus == RaceStatus.Intro)
 
         {
             yield return new WaitForSeconds(1);

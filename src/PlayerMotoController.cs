@@ -436,7 +436,7 @@ public class PlayerMotoController : BaseMotoController {
         // run the loop below as well. ShowWrongWayMessage then keeps the message off their HUD.
         if (LevelLoadManager.Instance.IsMultiplayer && !photonView.isMine)
             yield return null;
-        while (raceStatus == RaceStatus.none)
+        while (raceStatus == RaceStatus.Idle)
         {
             yield return new WaitForSeconds(2f);
         }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.SceneManagement;
-using GameConst;
+using static GameConst;
 
 /// <summary>
 /// Drives menu music, engine clips, brake, crash, traffic and pickup sounds; other scripts reach it

@@ -1,0 +1,21 @@
+// The start: does the engine's part for this game. It registers the scene and prefab builders, loads
+// Loading, runs frames and takes one typed command a line from standard input (see README).
+using System;
+using UnityEngine;
+
+public static class Program
+{
+    public static int Main()
+    {
+        Scenes.Setup();
+        Engine.Start(GameConst.SCENE.Loading.ToString());
+        Engine.Run(2);
+        string line;
+        while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            if (line.Trim().Length > 0) Console.Write(Commands.Run(line));
+        }
+        PlayerPrefs.Save();
+        return 0;
+    }
+}
