@@ -6,21 +6,67 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
-public static class Scenes
+public static partial class Scenes
 {
+    /// <summary>Sub-panels that each field of their type gets as a child of its own.</summary>
+    static readonly Type[] Parts = { typeof(MenuChampionShipAchivement), typeof(MenuSingleRaceAchivement), typeof(MenuTrackInfo), typeof(TrackAchievement), typeof(CountDownController), typeof(RoomController) };
+
+    /// <summary>Templates the lists clone, by field name: the component each carries.</summary>
+    static readonly Dictionary<string, Type> Templates = new Dictionary<string, Type>
+    {
+        ["raceItemTempalte"] = typeof(RaceItemController),
+        ["userScoreTemplate"] = typeof(HighScoreUserController),
+        ["opponentTemplate"] = typeof(RoomOpponentController),
+        ["scoreTemplate"] = typeof(IngameUserTrackResult),
+    };
+
     /// <summary>Reads the settings and registers the builders.</summary>
     public static void Setup()
     {
         Engine.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
         Engine.DataPath = Environment.GetEnvironmentVariable("GAME_DATA_DIR") ?? "data";
-        Engine.RegisterScene("Loading", 0, () => Camera());
-        Engine.RegisterScene("MainMenu", 1, () => Camera());
-        Engine.RegisterScene("ActionPhase", 2, () => Camera());
+        Engine.RegisterScene("Loading", 0, Loading);
+        Engine.RegisterScene("MainMenu", 1, MainMenu);
+        Engine.RegisterScene("ActionPhase", 2, ActionPhase);
+        RegisterPrefabs();
     }
 
-    /// <summary>The components that show as screens.</summary>
-    public static IEnumerable<Component> Shown() => Enumerable.Empty<Component>();
+    /// <summary>The menus on show: those faded in.</summary>
+    public static IEnumerable<Component> Shown() =>
+        UnityEngine.Object.FindObjectsOfType<MonoBehaviour>().Where(c => c.GetType().GetField("currentState")?.GetValue(c) is MenuState s && s == MenuState.DoFadeIn);
+
+    static void Loading()
+    {
+        Camera();
+        var levels = new GameObject("LevelLoadManager", typeof(LevelLoadManager), typeof(SingleRaceManager), typeof(ChampionShipManager), typeof(MotoManager), typeof(NetworkManager), typeof(PhotonView));
+        var store = new GameObject("SoomlaManager", typeof(SoomlaManager));
+        var helper = new GameObject("GameHelper", typeof(GameHelper), typeof(MenuManager), typeof(SoundManager), typeof(AdManager));
+        new GameObject("ALTARIX", typeof(ALTARIXController), typeof(ALTARIX.UserInfoController), typeof(ALTARIX.HighScoreController), typeof(ALTARIX.GameConfigController),
+            typeof(ALTARIX.TopHighScoreController), typeof(ALTARIX.RefreshTokenController), typeof(ALTARIX.AdsController)).transform.SetParent(helper.transform);
+        var sound = new GameObject("soundTemplate", typeof(AudioSource));
+        sound.transform.SetParent(helper.transform);
+        helper.GetComponent<SoundManager>().soundTemplate = sound;
+        Link(levels, store, helper);
+    }
+
+    static void MainMenu()
+    {
+        Camera();
+        var canvas = new GameObject("Canvas", typeof(RectTransform));
+        var showcase = new GameObject("Showcase", typeof(ShowcaseController));
+        var manager = new GameObject("MainMenuManager", typeof(MainMenuManager), typeof(RaceSelectionManager), typeof(SoundController), typeof(SocialProfileManager));
+        foreach (var type in new[] { typeof(MainMenuBikeSelection), typeof(MainMenuRegister), typeof(MainMenuUpdateVersion), typeof(MenuSelectGameMode), typeof(MenuHighScoreController),
+            typeof(MenuShop), typeof(MenuOption), typeof(MenuGarageController), typeof(MenuSelectBikeColor), typeof(MenuSelectBiker), typeof(MenuSingleRaceSelection),
+            typeof(MenuChampionship), typeof(MenuChampionShipDetail), typeof(MenuSingleRaceTrackDetail), typeof(MenuChampionshipTrackDetail), typeof(MenuRateUs),
+            typeof(MenuRoomManager), typeof(MenuWaitingRoomController), typeof(MenuExitPopup), typeof(MenuCommingSoon), typeof(MenuContinueGame), typeof(MenuSelectLevel),
+            typeof(MenuBonus), typeof(MenuMap), typeof(MenuMapInfo), typeof(PopUPGarageItemUpgrade), typeof(PopUpBikeInfo) })
+            Make(type, canvas.transform);
+        var rooms = canvas.GetComponentInChildren<MenuRoomManager>();
+        rooms.maxPlayer.options.AddRange(new[] { "2", "4", "6" }.Select(n => new Dropdown.OptionData(n)));
+        Link(canvas, manager, showcase);
+    }
 
     static void Camera()
     {
@@ -28,34 +74,48 @@ public static class Scenes
     }
 
     /// <summary>Makes a game object with the component, filling its empty inspector fields.</summary>
-    public static T Make<T>(string name = null, Transform parent = null) where T : Component
+    public static Component Make(Type type, Transform parent = null, string name = null)
     {
-        var g = new GameObject(name ?? typeof(T).Name);
+        var g = new GameObject(name ?? type.Name);
         if (parent != null) g.transform.SetParent(parent, false);
-        var c = g.AddComponent<T>();
-        if (g.GetComponent<Animator>() == null) g.AddComponent<Animator>();
+        if (typeof(BaseMenuController).IsAssignableFrom(type) || type.GetField("currentState") != null || type == typeof(CountDownController)) g.AddComponent<Animator>();
+        var c = g.AddComponent(type);
         Fill(c);
         return c;
     }
 
-    /// <summary>A UI field gets a child object with that widget; a GameObject field gets a child object.
-    /// Fields of the game's own component types are joined later by Link.</summary>
+    /// <summary>A widget field gets a child object with that widget; a GameObject field a child object (a template
+    /// field a template with its component, inactive); a sub-panel field its own sub-panel.</summary>
     public static void Fill(Component c)
     {
         foreach (var f in Fields(c))
         {
-            if (f.GetValue(c) is UnityEngine.Object o && o != null) continue;
             var t = f.FieldType;
-            if (t == typeof(GameObject)) f.SetValue(c, Child(c, f.Name, typeof(RectTransform)).gameObject);
-            else if (t.Assembly == typeof(Engine).Assembly && typeof(Component).IsAssignableFrom(t))
-                f.SetValue(c, Child(c, f.Name, t));
+            var value = f.GetValue(c);
+            if (value is UnityEngine.Object o && o != null || value is Array a && a.Length > 0) continue;
+            if (t == typeof(GameObject))
+            {
+                if (Templates.TryGetValue(f.Name, out var template))
+                {
+                    var g = Make(template, c.transform, f.Name).gameObject;
+                    if (template == typeof(RaceItemController)) { g.AddComponent<Image>(); g.AddComponent<Button>(); }
+                    g.SetActive(false);
+                    f.SetValue(c, g);
+                }
+                else f.SetValue(c, Child(c, f.Name, typeof(RectTransform)).gameObject);
+            }
+            else if (t.Assembly == typeof(Engine).Assembly && typeof(Component).IsAssignableFrom(t)) f.SetValue(c, Child(c, f.Name, t));
+            else if (Parts.Contains(t)) f.SetValue(c, Make(t, c.transform, f.Name));
+            else if (t == typeof(Sprite[])) f.SetValue(c, Enumerable.Range(1, 3).Select(i => new Sprite { name = f.Name + i }).ToArray());
+            else if (t == typeof(Material[])) f.SetValue(c, new[] { new Material { name = f.Name + "1" } });
+            else if (t == typeof(Button[])) f.SetValue(c, Enumerable.Range(0, 4).Select(i => (Button)Child(c, f.Name + i, typeof(Button))).ToArray());
         }
     }
 
     /// <summary>Points each empty field of a game component type at the scene's component of that type.</summary>
-    public static void Link(GameObject root)
+    public static void Link(params GameObject[] roots)
     {
-        var all = root.GetComponentsInChildren<MonoBehaviour>(true);
+        var all = roots.SelectMany(r => r.GetComponentsInChildren<MonoBehaviour>(true)).ToArray();
         foreach (var c in all)
             foreach (var f in Fields(c))
                 if (f.FieldType.Assembly == typeof(GameConst).Assembly && typeof(Component).IsAssignableFrom(f.FieldType) && f.GetValue(c) as UnityEngine.Object == null)
@@ -71,7 +131,7 @@ public static class Scenes
         var g = new GameObject(name);
         g.transform.SetParent(parent.transform, false);
         var c = g.AddComponent(type);
-        if (type == typeof(UnityEngine.UI.Button)) { g.AddComponent<UnityEngine.UI.Image>(); Child(c, "Text", typeof(UnityEngine.UI.Text)); }
+        if (type == typeof(Button)) { g.AddComponent<Image>(); Child(c, "Text", typeof(Text)); }
         return c;
     }
 }

@@ -1,0 +1,92 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// A computer rider: it steers toward its next waypoint at its own throttle. The bike prefabs carry
+/// both controllers, so an AI copy removes its PlayerMotoController.
+/// </summary>
+public class AIMotorDriverController : BaseMotoController
+{
+    /// <summary>
+    /// Throttle range; each rider picks its own at start.
+    /// </summary>
+    public float minAccel = 0.75f, maxAccel = 0.95f;
+
+    /// <summary>
+    /// Lateral offset that gives full steer.
+    /// </summary>
+    public float steerDistance = 10f;
+
+    void Start()
+    {
+        Init();
+        accel = Random.Range(minAccel, maxAccel);
+        StartCoroutine(PlayerAnimStart());
+        StartCoroutine(RespawnHandle());
+    }
+
+    void Update()
+    {
+        if (raceStatus == RaceStatus.Racing)
+        {
+            UpdateDistance();
+        }
+    }
+
+    void FixedUpdate()
+    {
+        if (LevelLoadManager.Instance.IsMultiplayer && !photonView.isMine)
+            return;
+
+        if (raceStatus == RaceStatus.Racing && driverHeath > 0 && currentWaypoint < waypoints.Count)
+        {
+            Vector3 target = transform.InverseTransformPoint(waypoints[currentWaypoint].position);
+            steer = Mathf.Clamp(target.x / steerDistance, -1f, 1f);
+            motoEngine.SetEngineInput(steer, accel, false);
+        }
+        else
+        {
+            motoEngine.SetEngineInput(0f, 0f, true);
+        }
+    }
+
+    /// <summary>
+    /// Gives the bike a random body colour and rider outfit.
+    /// </summary>
+    public void CallChangeMotoSkin()
+    {
+        int body = Random.Range(0, Resources.LoadAll<Material>(GameConst.bikeMaterialsPath + motoEngine.motoModel + "/Materials/body").Length);
+        int biker = Random.Range(0, Resources.LoadAll<Material>(GameConst.bikerMaterialsPath).Length);
+        ChangeMotoSkin(body, biker);
+        if (LevelLoadManager.Instance.IsMultiplayer && photonView.isMine)
+        {
+            this.photonView.RPC("ChangeMotoSkin", PhotonTargets.Others, body, biker);
+        }
+    }
+
+    [PunRPC]
+    public void ChangeMotoSkin(int bodyMatIndex, int bikerMatIndex)
+    {
+        MotoManager.ChangeMotoSkin(motoEngine, bodyMatIndex, bikerMatIndex);
+    }
+
+    public void CallChangeMotoInfo(string driverName)
+    {
+        ChangeMotoInfo(driverName);
+        if (LevelLoadManager.Instance.IsMultiplayer && photonView.isMine)
+        {
+            this.photonView.RPC("ChangeMotoInfo", PhotonTargets.Others, driverName);
+        }
+    }
+
+    /// <summary>
+    /// Names the rider and makes the bike an AI one.
+    /// </summary>
+    [PunRPC]
+    public void ChangeMotoInfo(string driverName)
+    {
+        PlayerName = driverName;
+        gameObject.layer = LayerMask.NameToLayer("AIDriver");
+        Destroy(GetComponent<PlayerMotoController>());
+    }
+}
