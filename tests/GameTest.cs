@@ -18,7 +18,8 @@ public abstract class GameTest : IDisposable
     protected void Launch()
     {
         Engine.Reset();
-        foreach (var type in typeof(GameConst).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
+        // The store catalogue reads the running game's bikes when first touched; it is the same in every run.
+        foreach (var type in typeof(GameConst).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition && t != typeof(InAppAssets)))
         {
             foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
