@@ -27,6 +27,7 @@ public static partial class Scenes
     {
         Engine.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
         Engine.DataPath = Environment.GetEnvironmentVariable("GAME_DATA_DIR") ?? "data";
+        APIConsts.SERVER_URL = Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "http://127.0.0.1:8765/gameapi/";
         Engine.RegisterScene("Loading", 0, Loading);
         Engine.RegisterScene("MainMenu", 1, MainMenu);
         Engine.RegisterScene("ActionPhase", 2, ActionPhase);

@@ -40,12 +40,27 @@ public class GameHelper : MonoBehaviour
     }
 
     /// <summary>
-    /// Waits one frame so MenuManager.Start has made the menu stack, then enters the main menu
-    /// through LoadLevel, which also records the current scene.
+    /// Waits one frame so MenuManager.Start has made the menu stack and the server controllers are
+    /// ready, asks the server for the game config, then enters the main menu through LoadLevel,
+    /// which also records the current scene.
     /// </summary>
     IEnumerator Start()
     {
         yield return null;
+        AltaRix.gameConfig.OnDataArrived += OnGameConfigArrived;
+        AltaRix.GetGameInitData();
         menuManager.LoadLevel(GameConst.SCENE.MainMenu);
+    }
+
+    /// <summary>
+    /// A server version newer than this game's asks for the update notice.
+    /// </summary>
+    void OnGameConfigArrived(WWW request)
+    {
+        int version;
+        if (string.IsNullOrEmpty(request.error) && int.TryParse(APIConsts.gameVersion, out version))
+        {
+            GameConst.isOutUpdate = AltaRix.gameConfig.Data.GameVersion > version;
+        }
     }
 }
