@@ -46,6 +46,7 @@ public class MenuShop : BaseMenuController
         StoreEvents.OnCurrencyBalanceChanged += onCurrencyBalanceChanged;
         StoreEvents.OnGoodBalanceChanged += onGoodBalanceChanged;
         SoomlaManager.Instance.OnRemoveAdsFinished += OnRemoveAdsFinished;
+        StoreEvents.OnRestoreTransactionsFinished += OnRestoreTransactionFinished;
     }
 
     void UnRegisterEvent()
@@ -53,6 +54,7 @@ public class MenuShop : BaseMenuController
         StoreEvents.OnCurrencyBalanceChanged -= onCurrencyBalanceChanged;
         StoreEvents.OnGoodBalanceChanged -= onGoodBalanceChanged;
         SoomlaManager.Instance.OnRemoveAdsFinished -= OnRemoveAdsFinished;
+        StoreEvents.OnRestoreTransactionsFinished -= OnRestoreTransactionFinished;
     }
 
     /// <summary>

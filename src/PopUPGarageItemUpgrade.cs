@@ -41,7 +41,6 @@ public class PopUPGarageItemUpgrade : MonoBehaviour
     void Start()
     {
         anim = GetComponent<Animator>();
-        Soomla.Store.StoreEvents.OnCurrencyBalanceChanged += onCurrencyBalanceChanged;
         // The label is filled once from the current balance, and later changes arrive through
         // onCurrencyBalanceChanged.
         totalCoin.text = SoomlaManager.Instance.GetBalance() + " ";
@@ -52,9 +51,10 @@ public class PopUPGarageItemUpgrade : MonoBehaviour
         // Hides any spinner left from an upgrade that was still pending when the popup was last
         // disabled.
         loadingObject.SetActive(false);
-        // Upgrade results are handled only while the popup is enabled, so the handler is paired
-        // with OnDisable.
+        // Upgrade results and balance changes are handled only while the popup is enabled, so the
+        // handlers are paired with OnDisable.
         Soomla.Store.StoreEvents.OnGoodUpgrade += OnUpdateItemCallback;
+        Soomla.Store.StoreEvents.OnCurrencyBalanceChanged += onCurrencyBalanceChanged;
     }
 
     void OnDisable()
