@@ -56,9 +56,10 @@ public static class Commands
     {
         var target = Find(spec);
         var methods = target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == call[0]);
-        var arg = call.Length > 1 ? call[1] : null;
-        var method = methods.FirstOrDefault(m => m.GetParameters().Length == (arg == null ? 0 : 1)) ?? throw new ArgumentException("no method " + call[0]);
-        method.Invoke(target, arg == null ? null : new[] { Parse(arg, method.GetParameters()[0].ParameterType) });
+        int given = call.Length > 1 ? 1 : 0;
+        var method = methods.FirstOrDefault(m => m.GetParameters().Count(p => !p.IsOptional) <= given && given <= m.GetParameters().Length) ?? throw new ArgumentException("no method " + call[0]);
+        var args = method.GetParameters().Select(p => p.Position < given ? Parse(call[1], p.ParameterType) : p.DefaultValue).ToArray();
+        method.Invoke(target, args);
     }
 
     static void Set(string spec, string value)

@@ -64,9 +64,24 @@ public static partial class Scenes
             typeof(MenuRoomManager), typeof(MenuWaitingRoomController), typeof(MenuExitPopup), typeof(MenuCommingSoon), typeof(MenuContinueGame), typeof(MenuSelectLevel),
             typeof(MenuBonus), typeof(MenuMap), typeof(MenuMapInfo), typeof(PopUPGarageItemUpgrade), typeof(PopUpBikeInfo) })
             Make(type, canvas.transform);
+        // The championship detail's tiles are its tracks.
+        var detail = canvas.GetComponentInChildren<MenuChampionShipDetail>();
+        UnityEngine.Object.DestroyImmediate(detail.raceItemTempalte);
+        detail.raceItemTempalte = Template(typeof(ChampionshipTrackItemController), detail, "raceItemTempalte");
+        var options = canvas.GetComponentInChildren<MenuOption>();
+        WireOptions(options);
         var rooms = canvas.GetComponentInChildren<MenuRoomManager>();
         rooms.maxPlayer.options.AddRange(new[] { "2", "4", "6" }.Select(n => new Dropdown.OptionData(n)));
         Link(canvas, manager, showcase);
+    }
+
+    /// <summary>The option toggles call their handlers, as the scene wires them.</summary>
+    static void WireOptions(MenuOption options)
+    {
+        options.autoAcceleraterBtn.onValueChanged.AddListener(options.EnableAutoAccelerater);
+        options.useAccelerationBtn.onValueChanged.AddListener(options.EnableSteerControl);
+        options.soundBtn.onValueChanged.AddListener(options.EnableSound);
+        options.musicBtn.onValueChanged.AddListener(options.EnableMusic);
     }
 
     static void Camera()
@@ -96,13 +111,7 @@ public static partial class Scenes
             if (value is UnityEngine.Object o && o != null || value is Array a && a.Length > 0) continue;
             if (t == typeof(GameObject))
             {
-                if (Templates.TryGetValue(f.Name, out var template))
-                {
-                    var g = Make(template, c.transform, f.Name).gameObject;
-                    if (template == typeof(RaceItemController)) { g.AddComponent<Image>(); g.AddComponent<Button>(); }
-                    g.SetActive(false);
-                    f.SetValue(c, g);
-                }
+                if (Templates.TryGetValue(f.Name, out var template)) f.SetValue(c, Template(template, c, f.Name));
                 else f.SetValue(c, Child(c, f.Name, typeof(RectTransform)).gameObject);
             }
             else if (t.Assembly == typeof(Engine).Assembly && typeof(Component).IsAssignableFrom(t)) f.SetValue(c, Child(c, f.Name, t));
@@ -111,6 +120,15 @@ public static partial class Scenes
             else if (t == typeof(Material[])) f.SetValue(c, new[] { new Material { name = f.Name + "1" } });
             else if (t == typeof(Button[])) f.SetValue(c, Enumerable.Range(0, 4).Select(i => (Button)Child(c, f.Name + i, typeof(Button))).ToArray());
         }
+    }
+
+    /// <summary>An inactive template carrying the component; a race tile is also a button.</summary>
+    static GameObject Template(Type type, Component parent, string name)
+    {
+        var g = Make(type, parent.transform, name).gameObject;
+        if (typeof(RaceItemController).IsAssignableFrom(type)) { g.AddComponent<Image>(); g.AddComponent<Button>(); }
+        g.SetActive(false);
+        return g;
     }
 
     /// <summary>Points each empty field of a game component type at the scene's component of that type.</summary>

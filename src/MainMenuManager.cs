@@ -110,6 +110,17 @@ public class MainMenuManager : MonoBehaviour
     public MenuRateUs menuRateUs;
 
     /// <summary>
+    /// Menus shown by name: exit popup, coming soon, continue, select level, bonus, map, map info
+    /// </summary>
+    public MenuExitPopup exitPopupMenu;
+    public MenuCommingSoon commingSoonMenu;
+    public MenuContinueGame continueGameMenu;
+    public MenuSelectLevel selectLevelMenu;
+    public MenuBonus bonusMenu;
+    public MenuMap mapMenu;
+    public MenuMapInfo mapInfoMenu;
+
+    /// <summary>
     /// List Menu
     /// </summary>
     private List<BaseMenuController> menulist;
@@ -205,6 +216,13 @@ public class MainMenuManager : MonoBehaviour
         menulist.Add(menuRateUs);
         menulist.Add(menuRoomManager);
         menulist.Add(menuWaitingRoom);
+        menulist.Add(exitPopupMenu);
+        menulist.Add(commingSoonMenu);
+        menulist.Add(continueGameMenu);
+        menulist.Add(selectLevelMenu);
+        menulist.Add(bonusMenu);
+        menulist.Add(mapMenu);
+        menulist.Add(mapInfoMenu);
 
         // Starting menu for the back key before any ShowMenu call has changed it.
         currentMenu = bikeSelectionMenu;
@@ -533,9 +551,10 @@ public class MainMenuManager : MonoBehaviour
         if (Input.GetKeyUp(KeyCode.Escape))
         {
             // Back is ignored while sign-up or the update notice is showing, so they cannot be
-            // skipped.
+            // skipped, and while the rate-us prompt shows, which closes itself on back.
             if(registerMenu.currentState == MenuState.DoFadeIn
-                || updateMenu.currentState == MenuState.DoFadeIn) {
+                || updateMenu.currentState == MenuState.DoFadeIn
+                || menuRateUs.currentState == MenuState.DoFadeIn) {
                 return;
             }
             currentMenu.HandleBackey();

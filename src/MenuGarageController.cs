@@ -294,7 +294,7 @@ public class MenuGarageController : BaseMenuController {
 				MainMenuManager.Instance.popupBikeInfo.UpdateBikeInfo();
 			}
 			
-			MainMenuManager.Instance.ShowMenu(GameConst.GameMenu.MainMenuBikeSelection);
+			GameHelper.Instance.menuManager.ShowMenu(GameConst.GameMenu.MainMenuBikeSelection, false);
 		}
 	}
 	

@@ -116,7 +116,7 @@ public class MenuSelectBikeColor : BaseMenuController {
 			MainMenuManager.Instance.bikeSelectionMenu.CreateDriver();
 		}
 		
-		MainMenuManager.Instance.ShowMenu(GameConst.GameMenu.MenuGarageController);
+		GameHelper.Instance.menuManager.ShowMenu(GameConst.GameMenu.MenuGarageController, false);
 	}
 
 

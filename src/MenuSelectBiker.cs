@@ -114,7 +114,7 @@ public class MenuSelectBiker : BaseMenuController {
 			MainMenuManager.Instance.bikeSelectionMenu.CreateDriver();
 		}
 		
-		MainMenuManager.Instance.ShowMenu(GameConst.GameMenu.MenuGarageController);
+		GameHelper.Instance.menuManager.ShowMenu(GameConst.GameMenu.MenuGarageController, false);
 	}
 
 
