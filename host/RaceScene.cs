@@ -1,6 +1,7 @@
 // The start's builders for the race: the ActionPhase scene, the five bikes by MotoModel name and the traffic cars.
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static partial class Scenes
 {
@@ -14,8 +15,9 @@ public static partial class Scenes
         var manager = new GameObject("IngameMenuManager", typeof(IngameMenuManager), typeof(SoundController));
         foreach (var type in new[] { typeof(IngameHUDMenuController), typeof(IngameMainMenuController), typeof(IngameMenuOption), typeof(IngameGameClearController),
             typeof(IngameGameOverController), typeof(IngameHighScoreController), typeof(IngameNewGameMenu), typeof(IngameChampionshipTrackDetail),
-            typeof(RaceResultController), typeof(LoadingController) })
+            typeof(RaceResultController), typeof(LoadingController), typeof(IngameMenuShopController), typeof(IngameMenuMap), typeof(IngameMenuMapInfo), typeof(IngameBonusController) })
             Make(type, canvas.transform);
+        canvas.GetComponentInChildren<IngameHUDMenuController>().countDownController.gameObject.AddComponent<Text>();
 
         var race = new GameObject("RaceManager", typeof(RaceManager), typeof(PhotonView));
         var world = (WorldColliderController)Make(typeof(WorldColliderController), race.transform);
@@ -97,7 +99,7 @@ public static partial class Scenes
         bike.AddComponent<Rigidbody>();
         var box = bike.AddComponent<BoxCollider>();
         box.center = new Vector3(0, 1, 0);
-        box.size = new Vector3(1, 2, 2);
+        box.size = new Vector3(1, 2, 3.2f);
         Link(bike);
         return bike;
     }

@@ -150,7 +150,7 @@ public static partial class Scenes
         var g = new GameObject(name);
         g.transform.SetParent(parent.transform, false);
         var c = g.AddComponent(type);
-        if (type == typeof(Button)) { g.AddComponent<Image>(); Child(c, "Text", typeof(Text)); }
+        if (type == typeof(Button)) { g.AddComponent<Image>(); g.AddComponent<Shadow>(); Child(c, "Text", typeof(Text)); }
         return c;
     }
 }

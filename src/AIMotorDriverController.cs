@@ -17,6 +17,11 @@ public class AIMotorDriverController : BaseMotoController
     /// </summary>
     public float steerDistance = 10f;
 
+    /// <summary>
+    /// How far ahead the rider looks for traffic, and how wide.
+    /// </summary>
+    public float lookAhead = 60f, lookWidth = 1f;
+
     void Start()
     {
         Init();
@@ -42,12 +47,37 @@ public class AIMotorDriverController : BaseMotoController
         {
             Vector3 target = transform.InverseTransformPoint(waypoints[currentWaypoint].position);
             steer = Mathf.Clamp(target.x / steerDistance, -1f, 1f);
+            Transform obstacle = ObstacleAhead();
+            if (obstacle != null)
+            {
+                // Swerves away from the car ahead.
+                steer = transform.InverseTransformPoint(obstacle.position).x > 0 ? -1f : 1f;
+            }
             motoEngine.SetEngineInput(steer, accel, false);
         }
         else
         {
             motoEngine.SetEngineInput(0f, 0f, true);
         }
+    }
+
+    /// <summary>
+    /// The nearest obstacle on the rider's path, looking straight ahead from its middle and both
+    /// sides; null when the way is clear.
+    /// </summary>
+    Transform ObstacleAhead()
+    {
+        RaycastHit hit;
+        int mask = 1 << LayerMask.NameToLayer("Obstacle");
+        for (float x = -lookWidth; x <= lookWidth; x += lookWidth)
+        {
+            Vector3 from = transform.position + transform.TransformDirection(new Vector3(x, 1f, 0));
+            if (Physics.Linecast(from, from + transform.forward * lookAhead, out hit, mask))
+            {
+                return hit.transform;
+            }
+        }
+        return null;
     }
 
     /// <summary>

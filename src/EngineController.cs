@@ -108,8 +108,10 @@ public class EngineController : MonoBehaviour
         }
         else if (accelInput < 0)
         {
-            // Reverse is slow: a fifth of the top speed at most.
-            speed = Mathf.MoveTowards(speed, speedLimit * 0.2f * accelInput, MaxBrake * brakeToSpeed * -accelInput * dt);
+            // Backward throttle brakes while moving, then reverses slowly: a fifth of the top
+            // speed at most.
+            float rate = speed > 0 ? MaxBrake * brakeToSpeed : torque * torqueToSpeed * -accelInput;
+            speed = Mathf.MoveTowards(speed, speedLimit * 0.2f * accelInput, rate * dt);
         }
         else
         {

@@ -228,8 +228,8 @@ public class IngameHUDMenuController : BaseMenuController {
 
 	public void UpdateLapInfo() {
 		lapInfo.text = "Lap: " + (playerMotoController.currentLap + 1).ToString() + "/" + playerMotoController.totalLaps;
-		// Lap progress assumes the track runs along z from 0; z 250 on a 1000 lap fills a quarter.
-		lapPercent.fillAmount = playerMotoController.transform.position.z / playerMotoController.LapLenght;
+		// Lap progress is measured along z from the first waypoint, where laps start.
+		lapPercent.fillAmount = (playerMotoController.transform.position.z - RaceManager.Instance.waypoints[0].position.z) / playerMotoController.LapLenght;
 	}
 
 	public void UpdateRaceTime() {

@@ -28,6 +28,10 @@ public class IngameMenuManager : MonoBehaviour
 	public LoadingController loading;
 	public MotorCamera motorCamera;
 	public RaceResultController raceResultMenu;
+	public IngameMenuShopController shopMenu;
+	public IngameMenuMap mapMenu;
+	public IngameMenuMapInfo mapInfoMenu;
+	public IngameBonusController bonusMenu;
 
 
 	/// <summary>
@@ -97,6 +101,10 @@ public class IngameMenuManager : MonoBehaviour
 		menulist.Add(newGameMenu);
 		menulist.Add(raceResultMenu);
 		menulist.Add(trackdetailMenu);
+		menulist.Add(shopMenu);
+		menulist.Add(mapMenu);
+		menulist.Add(mapInfoMenu);
+		menulist.Add(bonusMenu);
 		currentMenu = hudMenu;
 	}
 

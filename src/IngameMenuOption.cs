@@ -29,21 +29,16 @@ public class IngameMenuOption : MenuOption {
 	}
 
 	/// <summary>
-	/// Besides the steer buttons this also turns game audio on or off: audio is paused and muted
-	/// when steer buttons are turned off.
+	/// Shows or hides the steer buttons.
 	/// </summary>
 	public override void EnableSteerControl(bool enable) {
 		if (enable) {
 			GameConst.useSteerControl = 1;
 			IngameMenuManager.Instance.hudMenu.EnableSteerControl(true);
-			AudioListener.pause = false;
-			AudioListener.volume = 1;
 		}
 		else {
 			GameConst.useSteerControl = 0;
 			IngameMenuManager.Instance.hudMenu.EnableSteerControl(false);
-			AudioListener.pause = true;
-			AudioListener.volume = 0;
 		}
 	}
 }

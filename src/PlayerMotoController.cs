@@ -573,7 +573,10 @@ public class PlayerMotoController : BaseMotoController {
             // Shifts the bike back one lap length along local z in step with the environment
             // reset. The new position is sent to the other clients.
             transform.localPosition = newPos - new Vector3(0, 0, LapLenght);
-            photonView.RPC("CallResetEnvironment", PhotonTargets.Others, transform.localPosition);
+            if (LevelLoadManager.Instance.IsMultiplayer && photonView.isMine)
+            {
+                photonView.RPC("CallResetEnvironment", PhotonTargets.Others, transform.localPosition);
+            }
         }
 
         

@@ -111,6 +111,10 @@ public class RaceResultController : BaseMenuController {
     public void OnPlayAgainBtnClicked() {
         Utils.PlaySound(GameConst.GameSound.sfx_button);
         loading.gameObject.SetActive(true);
-        Utils.LoadRaceLevel(Application.loadedLevelName);
+        // The race is set up again; a finished championship starts over.
+        if (LevelLoadManager.Instance.raceMode == RaceMode.ChampionShip && LevelLoadManager.Instance.championShip.currentTrack >= LevelLoadManager.Instance.championShip.championShipData.Tracks.Length) {
+            LevelLoadManager.Instance.championShip.Reset();
+        }
+        LevelLoadManager.Instance.StartRace();
     }
 }

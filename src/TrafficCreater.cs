@@ -50,7 +50,7 @@ public class TrafficCreater : MonoBehaviour {
           traffic.name = hashKey;
           trafficsObj.Add (traffic.name, traffic);
           // Marks the slot index equal to the car number, not the chosen slot.
-          slots [i] = true; //One car per slot
+          slots [slotIndex + i % 2 * 5] = true; //One car per slot
         }
       }
     }

@@ -57,14 +57,16 @@ public class Championship{
 					has[res.PlayerName] = temp;
 				}else
 				{
-					// The player's first track result object becomes the running total, so that
-					// track's gold and RaceTime are changed in place.
-					has.Add(res.PlayerName,res);
+					// A copy holds the running total, so the track's own result stays as it was.
+					has.Add(res.PlayerName, new RaceResult { PlayerName = res.PlayerName, PlayerBike = res.PlayerBike, RaceTime = res.RaceTime, gold = res.gold });
 				}
 			}
 		}
 		List<RaceResult> rr = has.Values.Cast<RaceResult>().ToList ();
 		this.finalResults = rr.OrderBy (t => t.RaceTime).ToArray ();
+		for (int i = 0; i < finalResults.Length; i++) {
+			finalResults[i].RacePosition = i + 1;
+		}
 		this.IsFinished = true;
 		// Set after finalResults so the lookup sees the new standings.
 		playerFinalResult = GetPlayerRaceResult ();

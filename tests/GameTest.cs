@@ -39,6 +39,7 @@ public abstract class GameTest : IDisposable
                 if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
             if (type.TypeInitializer != null) Initializer(type)();
         }
+        UnityEngine.Random.InitState(7);
         Scenes.Setup();
         Engine.DataPath = dataDir;
         APIConsts.SERVER_URL = server.Url;
