@@ -122,12 +122,15 @@ public static partial class Scenes
         }
     }
 
-    /// <summary>An inactive template carrying the component; a race tile is also a button.</summary>
+    /// <summary>A template carrying the component, kept out of play like a prefab: active itself, under an inactive
+    /// holder. A race tile is also a button.</summary>
     static GameObject Template(Type type, Component parent, string name)
     {
-        var g = Make(type, parent.transform, name).gameObject;
+        var holder = parent.transform.Find("Templates") ?? new GameObject("Templates").transform;
+        holder.SetParent(parent.transform, false);
+        holder.gameObject.SetActive(false);
+        var g = Make(type, holder, name).gameObject;
         if (typeof(RaceItemController).IsAssignableFrom(type)) { g.AddComponent<Image>(); g.AddComponent<Button>(); }
-        g.SetActive(false);
         return g;
     }
 
