@@ -23,9 +23,9 @@ public class SoundController : MonoBehaviour
         // Static is assigned in Start, so it names the most recently started instance, and calls
         // made before any Start has run find it unset.
         Static = this;
-        // Scenes with build index 0 and 1 get menu music; index 2 and above silence music and
-        // effects. With sound disabled, neither branch runs.
-        if (SceneManager.GetActiveScene().buildIndex < 2 && APIConsts.soundEnabled == APIConsts.TRUE)
+        // Scenes with build index 0 and 1 get menu music when music is enabled; index 2 and above
+        // silence music and effects when sound is enabled.
+        if (SceneManager.GetActiveScene().buildIndex < 2 && APIConsts.musicEnabled == APIConsts.TRUE)
         {
             GameHelper.Instance.soundManager.StopSounds(enmSoundType.MUSIC);
             Utils.PlayMusic(GameMusic.mainmenu, true);

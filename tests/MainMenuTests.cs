@@ -24,6 +24,16 @@ public class MainMenuTests : GameTest
     }
 
     [Fact]
+    public void MenuMusicFollowsTheMusicSettingNotTheSoundSetting()
+    {
+        APIConsts.soundEnabled = APIConsts.FALSE;
+        APIConsts.musicEnabled = APIConsts.TRUE;
+        Launch();
+        var music = System.Array.Find(Object.FindObjectsOfType<AudioSource>(), a => a.clip != null && a.clip.name == "mainmenu");
+        Assert.True(music.isPlaying && !music.mute);
+    }
+
+    [Fact]
     public void BackAtTheRootAsksToQuit()
     {
         Do("key Escape");

@@ -40,6 +40,7 @@ public class RaceTests : GameTest
         Assert.Equal(race.trackInfo.getRewards(mine.RacePosition - 1), mine.gold);
         Assert.Equal(5000 + mine.gold, SoomlaManager.Instance.GetBalance());
         Assert.True(mine.RacePosition <= 3);
+        Assert.Contains("Ads: banner hidden at TOP", Log);
         Assert.Contains("Ads: full screen shown", Log);
         string board = new HttpClient().GetStringAsync(server.Url + "getTopHighScoreWithModeID/0/").Result;
         Assert.Contains("\"username\":\"Bob\"", board);
@@ -48,6 +49,30 @@ public class RaceTests : GameTest
         Assert.True(LevelLoadManager.Instance.playerData.SingleRaceData[2].IsFinished);
         Do("tap MainMenuBikeSelection OnPlayButtonClicked", "tap MenuSelectGameMode OnSingleRaceBtnclicked");
         Assert.False(Object.FindObjectsOfType<RaceItemController>()[3].lockIcon.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void ALapEndsAtTheLastWaypointAndTheLastLapFinishesTheRace()
+    {
+        StartSingleRace();
+        float lastZ = Player.transform.position.z;
+        var laps = new System.Collections.Generic.List<int>();
+        for (int i = 0; i < 800 && Player.raceStatus == RaceStatus.Racing; i++)
+        {
+            Do("wait 0.1");
+            if (Player.currentLap > laps.Count)
+            {
+                laps.Add(Player.currentLap);
+                // Every lap but the last puts the rider back one lap length.
+                if (Player.currentLap < 3) Assert.True(Player.transform.position.z < lastZ - RaceManager.Instance.LapLenght + 100);
+            }
+            lastZ = Player.transform.position.z;
+        }
+        Assert.Equal(new[] { 1, 2, 3 }, laps);
+        Assert.Equal(RaceStatus.Finished, Player.raceStatus);
+        Assert.True(Player.FinishTime < float.PositiveInfinity);
+        Do("wait 2");
+        Assert.Equal(1, Player.Order);
     }
 
     [Fact]
