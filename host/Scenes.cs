@@ -116,7 +116,7 @@ public static partial class Scenes
             }
             else if (t.Assembly == typeof(Engine).Assembly && typeof(Component).IsAssignableFrom(t)) f.SetValue(c, Child(c, f.Name, t));
             else if (Parts.Contains(t)) f.SetValue(c, Make(t, c.transform, f.Name));
-            else if (t == typeof(Sprite[])) f.SetValue(c, Enumerable.Range(1, 3).Select(i => new Sprite { name = f.Name + i }).ToArray());
+            else if (t == typeof(Sprite[])) f.SetValue(c, Enumerable.Range(1, 4).Select(i => new Sprite { name = f.Name + i }).ToArray());
             else if (t == typeof(Material[])) f.SetValue(c, new[] { new Material { name = f.Name + "1" } });
             else if (t == typeof(Button[])) f.SetValue(c, Enumerable.Range(0, 4).Select(i => (Button)Child(c, f.Name + i, typeof(Button))).ToArray());
         }

@@ -111,6 +111,9 @@ public class MainMenuTests : GameTest
         Do("tap MainMenuBikeSelection OnPlayButtonClicked", "tap MenuSelectGameMode OnChampionBtnclicked");
         Assert.Contains("Spring Cup | Summer Cup", Screen);
         Assert.True(Object.FindObjectsOfType<RaceItemController>()[1].lockIcon.gameObject.activeSelf);
+        LevelLoadManager.Instance.playerData.ChampionShipData[0].IsFinished = true;
+        Do("tap MenuSelectGameMode OnChampionBtnclicked");
+        Assert.False(Object.FindObjectsOfType<RaceItemController>()[1].lockIcon.gameObject.activeSelf);
         Do("tap RaceItemController#1 OnItemClicked");
         Assert.Contains("MenuChampionShipDetail:", Screen);
         Assert.Contains("Coast Road | Desert Run", Screen);
@@ -118,6 +121,17 @@ public class MainMenuTests : GameTest
         Assert.Contains("MenuChampionshipTrackDetail: Desert Run", Screen);
         Do("key Escape", "tap MenuChampionShipDetail OnRacebtnClicked", "wait 1");
         Assert.Equal("ActionPhase", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void AStartedChampionshipContinuesAtItsNextTrack()
+    {
+        LevelLoadManager.Instance.playerData.ChampionShipData[0].currentTrack = 1;
+        Do("tap MainMenuBikeSelection OnPlayButtonClicked", "tap MenuSelectGameMode OnChampionBtnclicked", "tap RaceItemController#1 OnItemClicked");
+        Assert.True(Menu<MenuChampionShipDetail>().btnContinue.activeSelf);
+        Do("tap MenuChampionShipDetail OnContinuebtnClicked", "wait 1");
+        Assert.Equal("ActionPhase", Application.loadedLevelName);
+        Assert.Equal(1, LevelLoadManager.Instance.championShip.currentTrack);
     }
 
     [Theory]

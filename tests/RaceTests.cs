@@ -49,6 +49,8 @@ public class RaceTests : GameTest
         Assert.True(LevelLoadManager.Instance.playerData.SingleRaceData[2].IsFinished);
         Do("tap MainMenuBikeSelection OnPlayButtonClicked", "tap MenuSelectGameMode OnSingleRaceBtnclicked");
         Assert.False(Object.FindObjectsOfType<RaceItemController>()[3].lockIcon.gameObject.activeSelf);
+        Do("tap RaceItemController#3 OnItemClicked");
+        Assert.Contains("Best Time: " + Utils.ConvertTimeFormat(mine.RaceTime) + "s", Screen);
     }
 
     [Fact]
