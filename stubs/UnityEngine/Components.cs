@@ -15,12 +15,7 @@ namespace UnityEngine
         public float speed = 1;
         /// <summary>The triggers set, in order.</summary>
         public readonly List<string> triggers = new List<string>();
-        public readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
         public void SetTrigger(string name) => triggers.Add(name);
-        public void SetBool(string name, bool v) => parameters[name] = v;
-        public void SetFloat(string name, float v) => parameters[name] = v;
-        public void SetInteger(string name, int v) => parameters[name] = v;
-        public void Play(string state) => triggers.Add(state);
     }
 
     public class AudioSource : Behaviour
@@ -32,7 +27,6 @@ namespace UnityEngine
         public void Play() => isPlaying = clip != null;
         public void Stop() => isPlaying = false;
         public void Pause() => isPlaying = false;
-        public void PlayOneShot(AudioClip c) { }
     }
 
     public class Renderer : Component
@@ -42,7 +36,6 @@ namespace UnityEngine
         public int sortingOrder;
         Material[] mats = new Material[1];
         public Material material { get => mats.Length > 0 ? mats[0] : null; set { if (mats.Length == 0) mats = new Material[1]; mats[0] = value; } }
-        public Material sharedMaterial { get => material; set => material = value; }
         public Material[] materials { get => (Material[])mats.Clone(); set => mats = (Material[])value.Clone(); }
     }
     public class MeshRenderer : Renderer { }
@@ -55,8 +48,6 @@ namespace UnityEngine
         internal MinMaxCurve rate = 10;
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
-        public void Clear() { }
-        public void Emit(int count) { }
         public EmissionModule emission => new EmissionModule(this);
 
         public struct EmissionModule
@@ -65,7 +56,6 @@ namespace UnityEngine
             internal EmissionModule(ParticleSystem s) { system = s; }
             public bool enabled { get => system.emitting; set => system.emitting = value; }
             public MinMaxCurve rate { get => system.rate; set => system.rate = value; }
-            public MinMaxCurve rateOverTime { get => system.rate; set => system.rate = value; }
         }
 
         public struct MinMaxCurve
@@ -129,8 +119,6 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        public Vector3 velocity;
-        public bool isKinematic, useGravity = true;
     }
 
     public class Collider : Component
@@ -169,7 +157,6 @@ namespace UnityEngine
         public Vector3 point;
         public float distance;
         public Transform transform => collider?.transform;
-        public Rigidbody rigidbody => collider?.attachedRigidbody;
     }
 
     public static class Physics
@@ -233,9 +220,6 @@ namespace UnityEngine
 
         public static bool Linecast(Vector3 start, Vector3 end, int layerMask = -1) => Linecast(start, end, out _, layerMask);
 
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance = 1e6f, int layerMask = -1) =>
-            Linecast(origin, origin + direction.normalized * Math.Min(maxDistance, 1e6f), out hit, layerMask);
-
         /// <summary>Slab test: where along start + dir * t (0..1) the segment first enters the box.</summary>
         static bool Segment(Vector3 s, Vector3 d, Vector3 min, Vector3 max, out float t)
         {
@@ -253,6 +237,5 @@ namespace UnityEngine
             return true;
         }
 
-        internal static void Reset() => touching.Clear();
     }
 }

@@ -240,7 +240,6 @@ namespace UnityEngine
                 if (!g.destroyed && g.t.parentT == null && !g.kept) DestroyNow(g);
             activeScene = name;
             activeSceneIndex = scene.Key;
-            Time.timeSinceLevelLoad = 0;
             Build(scene.Value);
         }
 
@@ -379,7 +378,6 @@ namespace UnityEngine
                 co.wait = top.Current;
                 co.frame = Time.frameCount;
                 if (co.wait is WaitForSeconds w) co.until = Time.time + w.seconds;
-                else if (co.wait is WaitForSecondsRealtime r) co.until = Time.unscaledTime + r.seconds;
                 break;
             }
             if (co.done) coroutines.Remove(co);
@@ -390,7 +388,6 @@ namespace UnityEngine
             switch (co.wait)
             {
                 case WaitForSeconds _: return Time.time >= co.until;
-                case WaitForSecondsRealtime _: return Time.unscaledTime >= co.until;
                 case Coroutine c: return c.done;
                 case AsyncOperation a: return a.isDone;
                 case CustomYieldInstruction y: return !y.keepWaiting;
@@ -414,17 +411,6 @@ namespace UnityEngine
             foreach (var co in coroutines.ToArray())
                 if (co.owner == (object)owner && which(co)) { co.done = true; coroutines.Remove(co); }
         }
-
-        internal static IEnumerator InvokeLater(MonoBehaviour mb, string method, float time, float repeat)
-        {
-            yield return new WaitForSeconds(time);
-            while (true)
-            {
-                Send(mb, method);
-                if (repeat < 0) yield break;
-                yield return new WaitForSeconds(repeat);
-            }
-        }
     }
 
     public class YieldInstruction { }
@@ -437,7 +423,7 @@ namespace UnityEngine
         internal object wait;
         internal float until;
         internal int frame;
-        internal bool done, invoke;
+        internal bool done;
     }
 
     public sealed class WaitForSeconds : YieldInstruction
@@ -445,15 +431,6 @@ namespace UnityEngine
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-
-    public sealed class WaitForSecondsRealtime : YieldInstruction
-    {
-        internal float seconds;
-        public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
-    }
-
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -466,19 +443,12 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone { get; internal set; }
-        public float progress => isDone ? 1 : 0;
-        public bool allowSceneActivation = true;
     }
 
     public static class Time
     {
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime => Engine.Step;
-        public static float fixedDeltaTime => Engine.Step;
-        public static float realtimeSinceStartup => unscaledTime;
-        public static float timeSinceLevelLoad { get; internal set; }
         public static int frameCount { get; private set; }
         public static float timeScale = 1;
 
@@ -487,13 +457,11 @@ namespace UnityEngine
             frameCount++;
             deltaTime = Engine.Step * timeScale;
             time += deltaTime;
-            timeSinceLevelLoad += deltaTime;
-            unscaledTime += Engine.Step;
         }
 
         internal static void Reset()
         {
-            time = deltaTime = unscaledTime = timeSinceLevelLoad = 0;
+            time = deltaTime = 0;
             frameCount = 0;
             timeScale = 1;
         }

@@ -13,7 +13,6 @@ namespace UnityEngine
         string objectName;
 
         public virtual string name { get => objectName; set => objectName = value; }
-        public int GetInstanceID() => RuntimeHelpers.GetHashCode(this);
 
         static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed;
         public static bool operator ==(Object a, Object b) => IsNull(a) || IsNull(b) ? IsNull(a) && IsNull(b) : ReferenceEquals(a, b);
@@ -59,7 +58,6 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public bool activeSelf => activeFlag;
         public bool activeInHierarchy => !destroyed && activeFlag && (t.parentT == null || t.parentT.gameObject.activeInHierarchy);
-        public bool CompareTag(string tag) => this.tag == tag;
 
         public void SetActive(bool value)
         {
@@ -102,9 +100,6 @@ namespace UnityEngine
         }
 
         public static GameObject Find(string name) { foreach (var g in Engine.FindAll<GameObject>()) if (g.name == name && g.activeInHierarchy) return g; return null; }
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag) { var a = FindGameObjectsWithTag(tag); return a.Length > 0 ? a[0] : null; }
-        public static GameObject[] FindGameObjectsWithTag(string tag) => Array.FindAll(Engine.FindAll<GameObject>(), g => g.tag == tag && g.activeInHierarchy);
     }
 
     public class Component : Object
@@ -116,7 +111,6 @@ namespace UnityEngine
         public Transform transform => go?.t;
         public override string name { get => go?.name; set { if (go != null) go.name = value; } }
         public string tag { get => go.tag; set => go.tag = value; }
-        public bool CompareTag(string tag) => go.tag == tag;
         public T GetComponent<T>() => go.GetComponent<T>();
         public Component GetComponent(Type type) => go.GetComponent(type);
         public T[] GetComponents<T>() => go.GetComponents<T>();
@@ -139,21 +133,12 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-        public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)GetType().GetMethod(methodName, Engine.AnyInstance).Invoke(this, null));
         public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutines(this, c => c.routine == routine);
         public void StopCoroutine(Coroutine routine) => Engine.StopCoroutines(this, c => c == routine);
         public void StopAllCoroutines() => Engine.StopCoroutines(this, c => true);
-        public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, -1);
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            var c = StartCoroutine(Engine.InvokeLater(this, methodName, time, repeatRate));
-            if (c != null) c.invoke = true;
-        }
-        public void CancelInvoke() => Engine.StopCoroutines(this, c => c.invoke);
-        public static void print(object message) => Debug.Log(message);
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform parentT;
         internal List<Transform> children = new List<Transform>();
@@ -180,9 +165,6 @@ namespace UnityEngine
         public Vector3 up => rotation * Vector3.up;
         public Vector3 lossyScale => parentT == null ? localScl : Vector3.Scale(parentT.lossyScale, localScl);
         public Transform root => parentT == null ? this : parentT.root;
-        public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
-        public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -196,10 +178,7 @@ namespace UnityEngine
         }
         static float Div(float a, float b) => b == 0 ? 0 : a / b;
         public Vector3 TransformDirection(Vector3 d) => rotation * d;
-        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-        public void Translate(Vector3 d) => position += rotation * d;
         public void Rotate(Vector3 euler) => localRot = localRot * Quaternion.Euler(euler);
-        public void LookAt(Transform target) => rotation = Quaternion.LookRotation(target.position - position);
 
         public Transform parent { get => parentT; set => SetParent(value, true); }
         public void SetParent(Transform p) => SetParent(p, true);
@@ -225,9 +204,6 @@ namespace UnityEngine
             }
             return cur;
         }
-        public void SetAsLastSibling() { if (parentT != null) { parentT.children.Remove(this); parentT.children.Add(this); } }
-        public void SetAsFirstSibling() { if (parentT != null) { parentT.children.Remove(this); parentT.children.Insert(0, this); } }
-        public int GetSiblingIndex() => parentT == null ? 0 : parentT.children.IndexOf(this);
 
         /// <summary>Puts another transform in this one's place, as Unity does when a RectTransform is added.</summary>
         internal void ReplaceWith(Transform n)
@@ -244,16 +220,12 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta;
-        public Vector2 anchoredPosition { get => localPosition; set => localPosition = value; }
         public Vector2 anchorMin, anchorMax, pivot = new Vector2(0.5f, 0.5f);
         public Rect rect => new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y);
     }
 
     [AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class RequireComponent : Attribute { public Type type; public RequireComponent(Type type) { this.type = type; } }
 }

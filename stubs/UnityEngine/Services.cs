@@ -13,7 +13,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.Out.WriteLine(message);
-        public static void LogWarning(object message) => Console.Out.WriteLine(message);
         public static void LogError(object message) => Console.Error.WriteLine(message);
         public static void LogException(Exception e) => Console.Error.WriteLine(e);
     }
@@ -23,14 +22,10 @@ namespace UnityEngine
         public UnityException(string message) : base(message) { }
     }
 
-    public enum RuntimePlatform { Android, IPhonePlayer, LinuxPlayer }
-
     public static class Application
     {
         public static string persistentDataPath => Engine.DataPath;
         public static string loadedLevelName => Engine.activeScene;
-        public static RuntimePlatform platform => RuntimePlatform.Android;
-        public static bool isPlaying => true;
         public static void OpenURL(string url) => Debug.Log("OpenURL " + url);
         public static void Quit() { Debug.Log("Application.Quit"); PlayerPrefs.Save(); Engine.QuitRequested = true; }
     }
@@ -50,8 +45,6 @@ namespace UnityEngine
         public static Vector3 acceleration { get; set; }
         /// <summary>Presses a key in the next frame and releases it in the one after.</summary>
         public static void Press(KeyCode key) => presses.Add(new KeyValuePair<KeyCode, int>(key, Time.frameCount + 1));
-        public static bool GetKeyDown(KeyCode key) => presses.Any(p => p.Key == key && p.Value == Time.frameCount);
-        public static bool GetKey(KeyCode key) => GetKeyDown(key);
         public static bool GetKeyUp(KeyCode key) => presses.Any(p => p.Key == key && p.Value + 1 == Time.frameCount);
         internal static void Reset() { presses.Clear(); acceleration = Vector3.zero; }
     }
@@ -87,7 +80,6 @@ namespace UnityEngine
     public static class Handheld
     {
         public static void SetActivityIndicatorStyle(AndroidActivityIndicatorStyle style) { }
-        public static void StartActivityIndicator() { }
     }
 
     public struct LayerMask
@@ -97,8 +89,6 @@ namespace UnityEngine
         public static implicit operator int(LayerMask m) => m.value;
         public static implicit operator LayerMask(int v) => new LayerMask { value = v };
         public static int NameToLayer(string name) => Array.IndexOf(layers, name);
-        public static string LayerToName(int layer) => layer >= 0 && layer < layers.Length ? layers[layer] : "";
-        public static int GetMask(params string[] names) => names.Aggregate(0, (m, n) => NameToLayer(n) < 0 ? m : m | 1 << NameToLayer(n));
     }
 
     /// <summary>Kept in prefs.json in the data folder; written on every change so a restart finds it.</summary>
@@ -120,14 +110,9 @@ namespace UnityEngine
         internal static void Reload() => values = null;
         static void Set(string key, object v) { Values[key] = JsonSerializer.SerializeToElement(v); Save(); }
         public static void SetInt(string key, int v) => Set(key, v);
-        public static void SetFloat(string key, float v) => Set(key, v);
         public static void SetString(string key, string v) => Set(key, v);
         public static int GetInt(string key, int d = 0) => Values.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.Number ? (int)v.GetDouble() : d;
-        public static float GetFloat(string key, float d = 0) => Values.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.Number ? (float)v.GetDouble() : d;
         public static string GetString(string key, string d = "") => Values.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.String ? v.GetString() : d;
-        public static bool HasKey(string key) => Values.ContainsKey(key);
-        public static void DeleteKey(string key) { Values.Remove(key); Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
         public static void Save()
         {
             Directory.CreateDirectory(Engine.DataPath);
@@ -138,14 +123,10 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         public string text { get; internal set; }
-        public byte[] bytes => Encoding.UTF8.GetBytes(text);
     }
-    public class Texture : Object { }
-    public class Texture2D : Texture { }
     public class Sprite : Object { }
     public class Material : Object { }
     public class AudioClip : Object { }
-    public class Mesh : Object { }
 
     public static class Resources
     {

@@ -4,19 +4,10 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
-    public class UnityEvent
-    {
-        readonly List<Action> calls = new List<Action>();
-        public void AddListener(Action call) => calls.Add(call);
-        public void RemoveAllListeners() => calls.Clear();
-        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
-    }
-
     public class UnityEvent<T>
     {
         readonly List<Action<T>> calls = new List<Action<T>>();
         public void AddListener(Action<T> call) => calls.Add(call);
-        public void RemoveAllListeners() => calls.Clear();
         public void Invoke(T v) { foreach (var c in calls.ToArray()) c(v); }
     }
 }
@@ -28,7 +19,6 @@ namespace UnityEngine.UI
     public class Graphic : Behaviour
     {
         public Color color = Color.white;
-        public RectTransform rectTransform => transform as RectTransform;
     }
 
     public class Text : Graphic
@@ -48,15 +38,11 @@ namespace UnityEngine.UI
     public class Selectable : Behaviour
     {
         public bool interactable = true;
-        public Graphic targetGraphic;
-        public Image image { get => targetGraphic as Image ?? GetComponent<Image>(); set => targetGraphic = value; }
+        public Image image => GetComponent<Image>();
     }
 
-    public class Button : Selectable
-    {
-        public class ButtonClickedEvent : UnityEvent { }
-        public ButtonClickedEvent onClick = new ButtonClickedEvent();
-    }
+    public class Button : Selectable { }
+
 
     public class Toggle : Selectable
     {
@@ -84,6 +70,5 @@ namespace UnityEngine.UI
         public List<OptionData> options = new List<OptionData>();
         public int value;
         public void ClearOptions() { options.Clear(); value = 0; }
-        public void AddOptions(List<string> names) { foreach (var n in names) options.Add(new OptionData(n)); }
     }
 }
