@@ -29,12 +29,10 @@ namespace GoogleMobileAds.Api
         readonly string unit;
         readonly AdSize size;
         readonly AdPosition position;
-        public bool IsShown { get; private set; }
         public BannerView(string adUnitId, AdSize adSize, AdPosition position) { unit = adUnitId; size = adSize; this.position = position; }
         public void LoadAd(AdRequest request) => Debug.Log("Ads: banner " + unit + " loaded");
-        public void Show() { IsShown = true; Debug.Log("Ads: banner shown at " + position + " (" + size.Width + "x" + size.Height + ")"); }
-        public void Hide() { IsShown = false; Debug.Log("Ads: banner hidden at " + position); }
-        public void Destroy() => IsShown = false;
+        public void Show() => Debug.Log("Ads: banner shown at " + position + " (" + size.Width + "x" + size.Height + ")");
+        public void Hide() => Debug.Log("Ads: banner hidden at " + position);
     }
 
     public class InterstitialAd
@@ -45,6 +43,5 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request) { loaded = true; Debug.Log("Ads: full screen " + unit + " cached"); }
         public bool IsLoaded() => loaded;
         public void Show() { loaded = false; Debug.Log("Ads: full screen shown"); }
-        public void Destroy() => loaded = false;
     }
 }

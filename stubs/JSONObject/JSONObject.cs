@@ -23,7 +23,6 @@ public class JSONObject
     }
 
     public bool IsArray => node is JsonArray;
-    public bool IsObject => node is JsonObject;
     public int Count => node is JsonArray a ? a.Count : node is JsonObject o ? o.Count : 0;
 
     public JSONObject this[int index] => node is JsonArray a && index >= 0 && index < a.Count ? new JSONObject(a[index]) : null;

@@ -31,17 +31,8 @@ namespace Photon
     public class PunBehaviour : MonoBehaviour
     {
         public virtual void OnConnectedToMaster() { }
-        public virtual void OnJoinedLobby() { }
-        public virtual void OnLeftLobby() { }
-        public virtual void OnCreatedRoom() { }
         public virtual void OnJoinedRoom() { }
-        public virtual void OnLeftRoom() { }
-        public virtual void OnPhotonCreateRoomFailed(object[] codeAndMsg) { }
-        public virtual void OnPhotonJoinRoomFailed(object[] codeAndMsg) { }
-        public virtual void OnPhotonPlayerConnected(PhotonPlayer newPlayer) { }
         public virtual void OnPhotonPlayerDisconnected(PhotonPlayer otherPlayer) { }
-        public virtual void OnDisconnectedFromPhoton() { }
-        public virtual void OnReceivedRoomListUpdate() { }
     }
 }
 
@@ -52,7 +43,6 @@ public enum PhotonTargets { All, Others, MasterClient, AllBuffered, OthersBuffer
 
 public class PhotonStream
 {
-    public bool isWriting;
 }
 
 public struct PhotonMessageInfo
@@ -65,7 +55,6 @@ public class PhotonPlayer
     static int lastId;
     public readonly int ID = ++lastId;
     public string name = "";
-    public bool isLocal;
     public ExitGames.Client.Photon.Hashtable customProperties = new ExitGames.Client.Photon.Hashtable();
     public bool isMasterClient => PhotonNetwork.room != null && PhotonNetwork.room.master == this;
     public void SetCustomProperties(ExitGames.Client.Photon.Hashtable props) { foreach (var p in props) customProperties[p.Key] = p.Value; }
@@ -75,7 +64,7 @@ public class RoomInfo
 {
     public string name;
     public int maxPlayers;
-    public bool open = true, visible = true;
+    public bool open = true;
     internal readonly List<PhotonPlayer> players = new List<PhotonPlayer>();
     public int playerCount => players.Count;
     public ExitGames.Client.Photon.Hashtable customProperties = new ExitGames.Client.Photon.Hashtable();
@@ -90,8 +79,6 @@ public class Room : RoomInfo
 public class RoomOptions
 {
     public byte MaxPlayers;
-    public bool IsOpen = true, IsVisible = true;
-    public ExitGames.Client.Photon.Hashtable CustomRoomProperties;
     public string[] CustomRoomPropertiesForLobby;
 }
 
@@ -102,7 +89,6 @@ public class TypedLobby
 
 public class PhotonView : UnityEngine.MonoBehaviour
 {
-    public int viewID;
     [NonSerialized] public PhotonPlayer owner = PhotonNetwork.player;
     public bool isMine => owner == PhotonNetwork.player;
 
@@ -124,12 +110,11 @@ public class PhotonView : UnityEngine.MonoBehaviour
 public static class PhotonNetwork
 {
     static List<Room> rooms = new List<Room>();
-    static int lastViewId;
 
     public static bool connected { get; private set; }
     public static bool insideLobby { get; private set; }
     public static Room room { get; private set; }
-    public static PhotonPlayer player { get; private set; } = new PhotonPlayer { isLocal = true };
+    public static PhotonPlayer player { get; private set; } = new PhotonPlayer();
     public static string playerName { get => player.name; set => player.name = value; }
     public static bool isMasterClient => room == null || room.master == player;
     public static PhotonPlayer[] playerList => room == null ? new[] { player } : room.players.ToArray();
@@ -151,8 +136,6 @@ public static class PhotonNetwork
     public static bool JoinLobby()
     {
         insideLobby = true;
-        Callback("OnJoinedLobby");
-        Callback("OnReceivedRoomListUpdate");
         return true;
     }
 
@@ -160,10 +143,9 @@ public static class PhotonNetwork
     {
         if (room != null) LeaveRoom();
         connected = insideLobby = false;
-        Callback("OnDisconnectedFromPhoton");
     }
 
-    public static RoomInfo[] GetRoomList() => rooms.Where(r => r.visible).ToArray<RoomInfo>();
+    public static RoomInfo[] GetRoomList() => rooms.ToArray<RoomInfo>();
 
     /// <summary>For tests: a room made by another player, which this client may join.</summary>
     public static Room AddRoom(string name, int maxPlayers, string owner, ExitGames.Client.Photon.Hashtable properties = null)
@@ -179,15 +161,10 @@ public static class PhotonNetwork
     public static bool CreateRoom(string roomName, RoomOptions options, TypedLobby lobby)
     {
         if (!connected || room != null || rooms.Any(r => r.name == roomName))
-        {
-            Callback("OnPhotonCreateRoomFailed", new object[] { new object[] { 32766, "A game with that name exists" } });
             return false;
-        }
-        var r = new Room { name = roomName, maxPlayers = options?.MaxPlayers ?? 0, master = player, open = options?.IsOpen ?? true, visible = options?.IsVisible ?? true };
-        if (options?.CustomRoomProperties != null) r.SetCustomProperties(options.CustomRoomProperties);
+        var r = new Room { name = roomName, maxPlayers = options?.MaxPlayers ?? 0, master = player };
         rooms.Add(r);
         Enter(r);
-        Callback("OnCreatedRoom");
         Callback("OnJoinedRoom");
         return true;
     }
@@ -196,10 +173,7 @@ public static class PhotonNetwork
     {
         var r = rooms.FirstOrDefault(x => x.name == roomName);
         if (!connected || room != null || r == null || !r.open || r.maxPlayers > 0 && r.playerCount >= r.maxPlayers)
-        {
-            Callback("OnPhotonJoinRoomFailed", new object[] { new object[] { 32765, "Game does not exist or is full" } });
             return false;
-        }
         Enter(r);
         Callback("OnJoinedRoom");
         return true;
@@ -219,7 +193,6 @@ public static class PhotonNetwork
         if (room.playerCount == 0) rooms.Remove(room);
         room = null;
         player.customProperties.Clear();
-        Callback("OnLeftRoom");
         return true;
     }
 
@@ -229,7 +202,7 @@ public static class PhotonNetwork
         var prefab = Resources.Load<GameObject>(prefabName);
         if (prefab == null) { Debug.LogError("PhotonNetwork.Instantiate: no prefab " + prefabName); return null; }
         var go = UnityEngine.Object.Instantiate(prefab, position, rotation);
-        foreach (var view in go.GetComponentsInChildren<PhotonView>(true)) { view.owner = player; view.viewID = ++lastViewId; }
+        foreach (var view in go.GetComponentsInChildren<PhotonView>(true)) view.owner = player;
         return go;
     }
 

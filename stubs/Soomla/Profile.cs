@@ -32,16 +32,12 @@ namespace Soomla.Profile
 
     public class SocialPageData<T>
     {
-        public List<T> PageData = new List<T>();
-        public int PageNumber;
-        public bool HasMore;
     }
 
     public static class ProfileEvents
     {
         public static Action OnSoomlaProfileInitialized = delegate { };
         public static Action<UserProfile, bool, string> OnLoginFinished = delegate { };
-        public static Action<Provider> OnLogoutFinished = delegate { };
         public static Action<Provider, SocialActionType, string> OnSocialActionStarted = delegate { };
         public static Action<Provider, SocialActionType, string> OnSocialActionFinished = delegate { };
         public static Action<Provider, string> OnInviteStarted = delegate { };
@@ -69,7 +65,6 @@ namespace Soomla.Profile
         {
             loggedIn.Remove(provider);
             Debug.Log("Profile: logged out of " + provider);
-            ProfileEvents.OnLogoutFinished(provider);
         }
 
         static void Act(Provider provider, SocialActionType type, string payload, string what)

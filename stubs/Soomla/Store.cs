@@ -84,9 +84,8 @@ namespace Soomla.Store
     public class EquippableVG : LifetimeVG
     {
         public enum EquippingModel { LOCAL, CATEGORY, GLOBAL }
-        public EquippingModel Equipping;
         public EquippableVG(EquippingModel equippingModel, string name, string description, string itemId, PurchaseType purchaseType)
-            : base(name, description, itemId, purchaseType) { Equipping = equippingModel; }
+            : base(name, description, itemId, purchaseType) { }
     }
 
     /// <summary>One level of a good's upgrade chain, linked to the levels before and after it.</summary>
@@ -99,9 +98,7 @@ namespace Soomla.Store
 
     public class VirtualCategory
     {
-        public string Name;
-        public List<string> GoodItemIds;
-        public VirtualCategory(string name, List<string> goodItemIds) { Name = name; GoodItemIds = goodItemIds; }
+        public VirtualCategory(string name, List<string> goodItemIds) { }
     }
 
     public interface IStoreAssets
@@ -143,13 +140,10 @@ namespace Soomla.Store
 
     public static class StoreEvents
     {
-        public static Action OnSoomlaStoreInitialized = delegate { };
         public static Action<VirtualCurrency, int, int> OnCurrencyBalanceChanged = delegate { };
         public static Action<VirtualGood, int, int> OnGoodBalanceChanged = delegate { };
         public static Action<VirtualGood, UpgradeVG> OnGoodUpgrade = delegate { };
         public static Action<PurchasableVirtualItem, string> OnItemPurchased = delegate { };
-        public static Action<PurchasableVirtualItem> OnMarketPurchaseCancelled = delegate { };
-        public static Action OnRestoreTransactionsStarted = delegate { };
         public static Action<bool> OnRestoreTransactionsFinished = delegate { };
     }
 
@@ -169,13 +163,11 @@ namespace Soomla.Store
         {
             StoreInfo.SetStoreAssets(assets);
             Initialized = true;
-            StoreEvents.OnSoomlaStoreInitialized();
         }
 
         /// <summary>Asks the market again for what was bought with real money; the owned lifetime goods stay.</summary>
         public static void RestoreTransactions()
         {
-            StoreEvents.OnRestoreTransactionsStarted();
             StoreEvents.OnRestoreTransactionsFinished(true);
         }
     }
@@ -214,7 +206,6 @@ namespace Soomla.Store
             else if (!Market.paid)
             {
                 Debug.Log("Market: purchase of " + itemId + " not paid");
-                StoreEvents.OnMarketPurchaseCancelled(item);
                 return;
             }
             if (item is UpgradeVG upgrade) SetUpgrade(upgrade);
