@@ -18,6 +18,7 @@ public static partial class Scenes
             typeof(RaceResultController), typeof(LoadingController), typeof(IngameMenuShopController), typeof(IngameMenuMap), typeof(IngameMenuMapInfo), typeof(IngameBonusController) })
             Make(type, canvas.transform);
         canvas.GetComponentInChildren<IngameHUDMenuController>().countDownController.gameObject.AddComponent<Text>();
+        WireOptions(canvas.GetComponentInChildren<IngameMenuOption>());
 
         var race = new GameObject("RaceManager", typeof(RaceManager), typeof(PhotonView));
         var world = (WorldColliderController)Make(typeof(WorldColliderController), race.transform);

@@ -571,7 +571,7 @@ public class PlayerMotoController : BaseMotoController {
             //Bike
             Vector3 newPos = transform.localPosition;
             // Shifts the bike back one lap length along local z in step with the environment
-            // reset. The new position is sent to the other clients.
+            // reset. Online, the new position is sent to the other clients.
             transform.localPosition = newPos - new Vector3(0, 0, LapLenght);
             if (LevelLoadManager.Instance.IsMultiplayer && photonView.isMine)
             {

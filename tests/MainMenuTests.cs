@@ -34,6 +34,17 @@ public class MainMenuTests : GameTest
     }
 
     [Fact]
+    public void BackFromTheBikeColourAndTheGarageReturnsThroughTheHistory()
+    {
+        Do("tap MainMenuBikeSelection OnGarageButtonClicked", "tap MenuGarageController OnBikeColorBtnClicked", "key Escape");
+        Assert.Contains("MenuGarageController:", Screen);
+        Do("tap MenuManager Back");
+        Assert.Contains("MainMenuBikeSelection:", Screen);
+        Do("tap MainMenuBikeSelection OnGarageButtonClicked", "key Escape", "key Escape");
+        Assert.Contains("MenuExitPopup:", Screen);
+    }
+
+    [Fact]
     public void BackAtTheRootAsksToQuit()
     {
         Do("key Escape");

@@ -57,6 +57,8 @@ public class RaceTests : GameTest
     public void ALapEndsAtTheLastWaypointAndTheLastLapFinishesTheRace()
     {
         StartSingleRace();
+        Do("wait 0.1");
+        Assert.InRange(Hud.lapPercent.fillAmount, -0.1f, 0.05f);
         float lastZ = Player.transform.position.z;
         var laps = new System.Collections.Generic.List<int>();
         for (int i = 0; i < 800 && Player.raceStatus == RaceStatus.Racing; i++)
@@ -173,6 +175,9 @@ public class RaceTests : GameTest
         Assert.Equal(1, Time.timeScale);
         Do("tap IngameHUDMenuController OnPauseButtonClicked", "tap IngameMainMenuController OnOptionButtonClicked");
         Assert.Contains("IngameMenuOption:", Screen);
+        Do("set IngameMenuOption.useAccelerationBtn true", "set IngameMenuOption.useAccelerationBtn false");
+        Assert.False(AudioListener.pause);
+        Assert.Equal(0, GameConst.useSteerControl);
         Do("key Escape", "tap IngameMainMenuController OnShopButtonClicked");
         Assert.Contains("IngameMenuShopController:", Screen);
         Do("key Escape", "tap IngameMainMenuController OnNewGameButtonClicked", "wait 1");
@@ -184,11 +189,14 @@ public class RaceTests : GameTest
     [Fact]
     public void TheResultButtonsPlayAgainAndGoToTheMainMenu()
     {
-        StartSingleRace();
+        Do("tap MainMenuBikeSelection OnPlayButtonClicked", "tap MenuSelectGameMode OnChampionBtnclicked", "tap RaceItemController#1 OnItemClicked",
+            "tap MenuChampionShipDetail OnRacebtnClicked", "wait 11");
+        ClearTraffic();
         Do("wait 70", "tap RaceResultController OnPlayAgainBtnClicked", "wait 11");
         ClearTraffic();
         Do("wait 70");
         Assert.Contains("RaceResultController:", Screen);
+        Assert.NotNull(LevelLoadManager.Instance.playerData.ChampionShipData[0].Tracks[1].GetPlayerRaceResult());
         Do("tap RaceResultController OnMainMenuBtnClicked", "wait 2");
         Assert.Contains("MainMenuBikeSelection:", Screen);
     }

@@ -107,6 +107,10 @@ public class StoreTests : GameTest
         Do("tap MainMenuBikeSelection OnShopButtonClicked", "tap MenuShop OnRemoveAdsClicked");
         Assert.Equal(1, APIConsts.IsRemovedAds);
         Assert.Contains("Ads: banner hidden", Log);
+        var shop = Object.FindObjectOfType<MenuShop>();
+        shop.btnRemoveAds.SetActive(true);
+        Do("tap MenuShop OnRestorePurchaseClicked");
+        Assert.False(shop.btnRemoveAds.activeSelf);
     }
 
     [Fact]
