@@ -154,6 +154,18 @@ public class RaceTests : GameTest
     }
 
     [Fact]
+    public void ARiderStuckAtFullThrottleRespawns()
+    {
+        StartSingleRace();
+        Do("wait 3");
+        Player.motoEngine.maxSpeed = 0;
+        Player.motoEngine.Initialize();
+        Do("wait 10");
+        Assert.Contains("Bob respawned", Log);
+        Assert.Contains("Stuck at waypoint", Log);
+    }
+
+    [Fact]
     public void TheCameraFollowsTheBikeAndChanges()
     {
         StartSingleRace();
