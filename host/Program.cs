@@ -7,9 +7,7 @@ public static class Program
 {
     public static int Main()
     {
-        Scenes.Setup();
-        Engine.Start(GameConst.SCENE.Loading.ToString());
-        Engine.Run(2);
+        Boot();
         string line;
         while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
         {
@@ -17,5 +15,13 @@ public static class Program
         }
         PlayerPrefs.Save();
         return 0;
+    }
+
+    /// <summary>Registers the builders with the settings, loads Loading and runs until the main menu is up.</summary>
+    public static void Boot()
+    {
+        Scenes.Setup();
+        Engine.Start(GameConst.SCENE.Loading.ToString());
+        Engine.Run(2);
     }
 }

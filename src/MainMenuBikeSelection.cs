@@ -66,8 +66,7 @@ public class MainMenuBikeSelection : BaseMenuController
             Destroy(driver);
         }
         BikeInfo bikeInfo = currentbikeInfo;
-        GameObject prefab = Resources.Load<GameObject>(GameConst.motoPrefabPath + bikeInfo.Model);
-        driver = (GameObject)Instantiate(prefab, showcaseController.transform.position, showcaseController.transform.rotation);
+        driver = MotoManager.CreateBike(bikeInfo.Model, showcaseController.transform);
         // The preview only shows the bike, so the riders' controllers go at once.
         foreach (BaseMotoController controller in driver.GetComponents<BaseMotoController>())
         {

@@ -60,7 +60,10 @@ public class MotoManager : MonoBehaviour
         return drivers;
     }
 
-    GameObject CreateBike(MotoModel model, Transform startPoint)
+    /// <summary>
+    /// Makes a bike of that model from its prefab at the point.
+    /// </summary>
+    public static GameObject CreateBike(MotoModel model, Transform startPoint)
     {
         GameObject prefab = Resources.Load<GameObject>(GameConst.motoPrefabPath + model);
         return (GameObject)Instantiate(prefab, startPoint.position, startPoint.rotation);

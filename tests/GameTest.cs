@@ -40,11 +40,9 @@ public abstract class GameTest : IDisposable
             if (type.TypeInitializer != null) Initializer(type)();
         }
         UnityEngine.Random.InitState(7);
-        Scenes.Setup();
-        Engine.DataPath = dataDir;
-        APIConsts.SERVER_URL = server.Url;
-        Engine.Start(GameConst.SCENE.Loading.ToString());
-        Engine.Run(2);
+        Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Url);
+        Program.Boot();
     }
 
     /// <summary>Runs the type's static initializer again (reflection's Invoke does not).</summary>
