@@ -22,20 +22,39 @@ public class AIMotorDriverController : BaseMotoController
     /// </summary>
     public float lookAhead = 60f, lookWidth = 1f;
 
+    /// <summary>
+    /// The throttle this rider picked.
+    /// </summary>
+    float throttle;
+
     void Start()
     {
         Init();
-        accel = Random.Range(minAccel, maxAccel);
+        throttle = Random.Range(minAccel, maxAccel);
         StartCoroutine(PlayerAnimStart());
         StartCoroutine(RespawnHandle());
     }
 
     void Update()
     {
-        if (raceStatus == RaceStatus.Racing)
+        if (IsRiding())
         {
             UpdateDistance();
+            // Riding the right way keeps the wrong-way timer fresh, as the player's LostWayFlashing does.
+            if (currentRaceLenght >= lastRaceLenght)
+            {
+                lastTimeCorrectway = Time.time;
+            }
+            lastRaceLenght = currentRaceLenght;
         }
+    }
+
+    /// <summary>
+    /// True while the rider races, and once the race has ended for everyone, until it has ridden its own laps.
+    /// </summary>
+    public bool IsRiding()
+    {
+        return (raceStatus == RaceStatus.Racing || raceStatus == RaceStatus.Finished) && currentLap < totalLaps;
     }
 
     void FixedUpdate()
@@ -43,8 +62,9 @@ public class AIMotorDriverController : BaseMotoController
         if (LevelLoadManager.Instance.IsMultiplayer && !photonView.isMine)
             return;
 
-        if (raceStatus == RaceStatus.Racing && driverHeath > 0 && currentWaypoint < waypoints.Count)
+        if (IsRiding() && driverHeath > 0 && currentWaypoint < waypoints.Count)
         {
+            accel = throttle;
             Vector3 target = transform.InverseTransformPoint(waypoints[currentWaypoint].position);
             steer = Mathf.Clamp(target.x / steerDistance, -1f, 1f);
             Transform obstacle = ObstacleAhead();
@@ -57,7 +77,9 @@ public class AIMotorDriverController : BaseMotoController
         }
         else
         {
-            motoEngine.SetEngineInput(0f, 0f, true);
+            // A downed or finished rider holds no throttle, as the player does.
+            accel = 0f;
+            motoEngine.SetEngineInput(0f, accel, true);
         }
     }
 

@@ -22,7 +22,7 @@ public class AIWaypoint : MonoBehaviour
     {
         foreach (BaseMotoController rider in FindObjectsOfType<BaseMotoController>())
         {
-            if (rider.raceStatus == RaceStatus.Racing && rider.currentWaypoint == waypointID && rider.currentWaypoint < rider.waypoints.Count
+            if ((rider.raceStatus == RaceStatus.Racing || rider is AIMotorDriverController ai && ai.IsRiding()) && rider.currentWaypoint == waypointID && rider.currentWaypoint < rider.waypoints.Count
                 && rider.waypoints[rider.currentWaypoint] == transform
                 && Vector3.Dot(rider.transform.position - transform.position, transform.forward) >= 0)
             {

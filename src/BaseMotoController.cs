@@ -875,7 +875,7 @@ public class BaseMotoController : Photon.PunBehaviour
     private bool IsWrongway()
     {
         float lefttime = Time.time - lastTimeCorrectway;
-        // Stays false until lastTimeCorrectway is first set, i.e. until the first respawn.
+        // Stays false until lastTimeCorrectway is first set; riding the right way keeps it fresh.
         if (lefttime > timeWrongway && lastTimeCorrectway > 0)
         {
             return true;

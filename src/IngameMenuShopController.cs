@@ -5,11 +5,6 @@ using UnityEngine;
 /// </summary>
 public class IngameMenuShopController : MenuShop {
 
-	// Use this for initialization
-	void Start () {
-		Initialize();
-	}
-
 	public override void HandleBackey() {
 		Utils.PlaySound(GameConst.GameSound.sfx_button_back);
 		IngameMenuManager.Instance.ShowIngameMenu();

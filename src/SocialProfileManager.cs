@@ -36,6 +36,20 @@ public class SocialProfileManager : MonoBehaviour
         ProfileEvents.OnInviteCancelled += _pushEventInviteCancelled;
     }
 
+    /// <summary>
+    /// The profile events are static, so a destroyed manager stops answering them.
+    /// </summary>
+    void OnDestroy()
+    {
+        ProfileEvents.OnSoomlaProfileInitialized -= OnInitializedFinish;
+        ProfileEvents.OnLoginFinished -= OnLoginFinished;
+        ProfileEvents.OnSocialActionStarted -= OnSocialActionStarted;
+        ProfileEvents.OnInviteStarted -= _pushEventInviteStarted;
+        ProfileEvents.OnInviteFinished -= _pushEventInviteFinished;
+        ProfileEvents.OnInviteFailed -= _pushEventInviteFailed;
+        ProfileEvents.OnInviteCancelled -= _pushEventInviteCancelled;
+    }
+
     void OnInitializedFinish()
     {
         SoomlaUtils.LogDebug("Soomla Init", "SoomlaProfile Initialized !");

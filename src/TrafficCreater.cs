@@ -49,7 +49,7 @@ public class TrafficCreater : MonoBehaviour {
           }
           traffic.name = hashKey;
           trafficsObj.Add (traffic.name, traffic);
-          // Marks the slot index equal to the car number, not the chosen slot.
+          // Marks the chosen slot in the car's row as taken.
           slots [slotIndex + i % 2 * 5] = true; //One car per slot
         }
       }

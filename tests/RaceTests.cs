@@ -166,6 +166,23 @@ public class RaceTests : GameTest
     }
 
     [Fact]
+    public void AnAIRiderRespawnsOnceWhenOffRoadAndNotWhileItSitsOutACrash()
+    {
+        // Every AI rides at full throttle, so a downed one would count as stuck if it held it.
+        for (var model = (MotoModel)0; model < MotoModel.Count; model++)
+            Resources.Load<GameObject>(GameConst.motoPrefabPath + model).GetComponent<AIMotorDriverController>().minAccel = 0.92f;
+        StartSingleRace();
+        Do("wait 3");
+        var lost = RaceManager.Instance.AIMotoDrivers[0];
+        var kicked = RaceManager.Instance.AIMotoDrivers[1];
+        lost.transform.position = new Vector3(-40, 0, lost.transform.position.z);
+        kicked.CallUnderAttacked();
+        Do("wait 15");
+        Assert.Single(Log.Split('\n'), line => line.StartsWith(lost.PlayerName + " respawned"));
+        Assert.DoesNotContain(kicked.PlayerName + " respawned", Log);
+    }
+
+    [Fact]
     public void TheCameraFollowsTheBikeAndChanges()
     {
         StartSingleRace();
@@ -199,6 +216,20 @@ public class RaceTests : GameTest
     }
 
     [Fact]
+    public void TheInRaceShopShowsTheBalancesSellsNitroAndGoesBack()
+    {
+        StartSingleRace();
+        Do("tap IngameHUDMenuController OnPauseButtonClicked", "tap IngameMainMenuController OnShopButtonClicked");
+        var shop = Object.FindObjectOfType<IngameMenuShopController>();
+        Assert.Equal(("5000 ", "3"), (shop.totalCoin.text, shop.totalNitro.text));
+        Do("tap IngameMenuShopController OnNitroPackage1Click");
+        Assert.Equal((4000, 4), (SoomlaManager.Instance.GetBalance(), SoomlaManager.Instance.GetBalance(SoomlaManager.VirtualG.NITRO)));
+        Assert.Equal("4", shop.totalNitro.text);
+        Do("key Escape");
+        Assert.Contains("IngameMainMenuController:", Screen);
+    }
+
+    [Fact]
     public void TheResultButtonsPlayAgainAndGoToTheMainMenu()
     {
         Do("tap MainMenuBikeSelection OnPlayButtonClicked", "tap MenuSelectGameMode OnChampionBtnclicked", "tap RaceItemController#1 OnItemClicked",
@@ -213,19 +244,27 @@ public class RaceTests : GameTest
         Assert.Contains("MainMenuBikeSelection:", Screen);
     }
 
+    /// <summary>Downs a rider a few seconds before the player finishes, and waits for the results.</summary>
+    static void KnockDownARiderNearTheEnd()
+    {
+        Do("wait 28");
+        RaceManager.Instance.AIMotoDrivers[0].CallUnderAttacked();
+        Do("wait 42");
+    }
+
     [Fact]
     public void AChampionshipRunsTrackAfterTrackToItsFinalStandings()
     {
         Do("tap MainMenuBikeSelection OnPlayButtonClicked", "tap MenuSelectGameMode OnChampionBtnclicked", "tap RaceItemController#1 OnItemClicked",
             "tap MenuChampionShipDetail OnRacebtnClicked", "wait 11");
         ClearTraffic();
-        Do("wait 70");
+        KnockDownARiderNearTheEnd();
         Assert.Contains("RaceResultController:", Screen);
         Do("tap RaceResultController OnNextRaceBtnClicked");
         Assert.Contains("IngameChampionshipTrackDetail: Desert Run", Screen);
         Do("tap IngameChampionshipTrackDetail StartRace", "wait 11");
         ClearTraffic();
-        Do("wait 70");
+        KnockDownARiderNearTheEnd();
         var cup = LevelLoadManager.Instance.playerData.ChampionShipData[0];
         Assert.True(cup.IsFinished);
         Assert.Equal(Enumerable.Range(1, 6), cup.finalResults.Select(r => r.RacePosition));
@@ -235,6 +274,10 @@ public class RaceTests : GameTest
         Assert.Equal(first.RaceTime + second.RaceTime, cup.playerFinalResult.RaceTime);
         Assert.Equal(first.gold + second.gold, cup.playerFinalResult.gold);
         Assert.Equal(5000 + cup.playerFinalResult.gold, SoomlaManager.Instance.GetBalance());
+        // Riders who had not finished ride on until the results are read, so none below the winner shows a shorter time,
+        // and the player, who won both tracks, wins the standings.
+        Assert.Equal((1, 1, "Bob"), (first.RacePosition, second.RacePosition, cup.finalResults[0].PlayerName));
+        foreach (var track in cup.Tracks) Assert.All(track.raceResults, r => Assert.True(r.RaceTime >= track.raceResults[0].RaceTime));
     }
 
     [Fact]

@@ -34,6 +34,28 @@ public class ServerTests : GameTest
     }
 
     [Fact]
+    public void AServerStartedAgainOnItsFileKnowsTheUserAndKeepsItsBestScore()
+    {
+        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "server-" + System.Guid.NewGuid().ToString("N") + ".json");
+        server = new GameServer(FreePort(), 100, file);
+        Launch();
+        Register("Bob");
+        APIConsts.highScore = 5000;
+        GameHelper.Instance.AltaRix.UpdateHighScoreInServer();
+        Do("wait 1");
+        server.Dispose();
+        server = new GameServer(FreePort(), 100, file);
+        Launch();
+        APIConsts.highScore = 2000;
+        GameHelper.Instance.AltaRix.UpdateHighScoreInServer();
+        Do("wait 1", "tap MainMenuBikeSelection OnHighScoreButtonClicked", "wait 2");
+        Assert.DoesNotContain("was not present", Log);
+        Assert.Contains("MenuHighScoreController: Bob | 5000", Screen);
+        server.Dispose();
+        System.IO.File.Delete(file);
+    }
+
+    [Fact]
     public void ATokenErrorHandsTheRequestToTheWaitingControllerAndTheNameIsKeptForTheNextStart()
     {
         APIConsts.SERVER_URL = "http://127.0.0.1:" + FreePort() + "/gameapi/";

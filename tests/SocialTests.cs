@@ -18,6 +18,17 @@ public class SocialTests : GameTest
     }
 
     [Fact]
+    public void AfterTheMainMenuIsLoadedAgainOneShareLogsInOnceAndPostsOnce()
+    {
+        Do("tap MainMenuManager ShowMenuSelectLevel", "tap MenuSelectLevel OnButtonEasyClicked", "wait 1");
+        int logs = Log.Length;
+        Do("tap SocialProfileManager UpdateStory");
+        string share = Log.Substring(logs);
+        Assert.Single(share.Split('\n'), line => line.Contains("logged in to FACEBOOK"));
+        Assert.Single(share.Split('\n'), line => line.Contains("UPDATE_STORY on FACEBOOK"));
+    }
+
+    [Fact]
     public void UploadStatusAndInvitePostAndLogoutLogsOut()
     {
         Do("tap SocialProfileManager Loggin", "tap SocialProfileManager UploadScreenShoot", "tap SocialProfileManager UpdateStatus", "tap SocialProfileManager InviteFriend");
