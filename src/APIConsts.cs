@@ -88,7 +88,7 @@ public class APIConsts : MonoBehaviour
 			GAME_VERSION_DEFAULT_WINDOW = "100",
 			
 			//SERVER INFO
-			SERVER_URL = "http://api.example/gameapi/",
+			SERVER_URL = "https://api.example/gameapi/",
 			DEFAULT_EMAIL = "default@email.com",
 			DEFAULT_PASSWORD = "123456",
 			GAME_DEFAULT_NAME ="Your Name",

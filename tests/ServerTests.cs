@@ -56,6 +56,29 @@ public class ServerTests : GameTest
     }
 
     [Fact]
+    public void AUserIsCreatedWithTheGivenDeviceAndName()
+    {
+        Register("Bob");
+        GameHelper.Instance.AltaRix.CreateUserInServer("zed-phone", "Zed");
+        Do("wait 1");
+        Assert.Equal("Zed", GameHelper.Instance.AltaRix.userInfo.Data.UserName);
+        Assert.Equal("zed-phone", GameHelper.Instance.AltaRix.userInfo.Data.DeviceID);
+    }
+
+    [Fact]
+    public void TheStartUpDataReadsTheUsersOwnScoresAndSkipsAMissingSection()
+    {
+        Register("Bob");
+        APIConsts.highScore = 4000;
+        GameHelper.Instance.AltaRix.UpdateHighScoreInServer();
+        Do("wait 1");
+        Launch();
+        Assert.Equal(4000, GameHelper.Instance.AltaRix.userInfo.Data.highScores[0].Score);
+        GameHelper.Instance.AltaRix.gameConfig.Data.parse("{\"adsinfo\":[{\"id\":2,\"game_id\":1,\"banner_id\":\"b2\",\"fullscreen_id\":\"\",\"video_id\":\"\",\"link_id\":\"\",\"popup_id\":\"\"}]}");
+        Assert.Equal("b2", GameHelper.Instance.AltaRix.adServer.Data.BannerID);
+    }
+
+    [Fact]
     public void ATokenErrorHandsTheRequestToTheWaitingControllerAndTheNameIsKeptForTheNextStart()
     {
         APIConsts.SERVER_URL = "http://127.0.0.1:" + FreePort() + "/gameapi/";

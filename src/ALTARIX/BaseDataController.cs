@@ -60,6 +60,9 @@ public class BaseDataController : MonoBehaviour {
 	
 	//WWW request
 	private WWW request = null;
+	
+	//Running send coroutine, stopped on timeout
+	private Coroutine sendRoutine = null;
 
 	protected BaseDataStruct data;
 
@@ -120,7 +123,8 @@ public class BaseDataController : MonoBehaviour {
 	protected IEnumerator ISendData(){
 		startTime = Time.time;
 		mRequestStatus = RequestStatus.REQUESTING;
-		yield return StartCoroutine(SendDataWithTimeOut());
+		sendRoutine = StartCoroutine(SendDataWithTimeOut());
+		yield return sendRoutine;
 	}
 	
 	/// <summary>
@@ -163,7 +167,7 @@ public class BaseDataController : MonoBehaviour {
 			}
 			else{
 				mRequestStatus = RequestStatus.ERROR ;
-				StopCoroutine(SendDataWithTimeOut());
+				StopCoroutine(sendRoutine);
 			    errorMessage = "REQUEST IS TIMEOUT";
 				if(OnDataArrived != null){
 					OnDataArrived(request);

@@ -160,9 +160,8 @@ public class TKGameConfig : BaseDataStruct{
 		// Only the first gameinfo entry is used.
 		JSONObject jsonGameInfo = json["gameinfo"];
 		Debug.Log("gameinfo: " + jsonGameInfo);
-		// A missing gameinfo key makes jsonGameInfo null and this line throws; nothing in this
-		// method catches it, so the ads and user sections are then skipped.
-		if(jsonGameInfo.IsArray && jsonGameInfo.Count > 0){
+		// A missing section is skipped, and the others are still parsed.
+		if(jsonGameInfo != null && jsonGameInfo.IsArray && jsonGameInfo.Count > 0){
 			root = 	(Dictionary<string, object>)MiniJSON.Json.Deserialize(jsonGameInfo[0].ToString());
 			int.TryParse(root["id"].ToString(), out id);
 			gameName = root["game_name"].ToString();
@@ -178,11 +177,11 @@ public class TKGameConfig : BaseDataStruct{
 		Debug.Log("adsinfo: " + jsonAdsInfo);
 		// The ads and user sections are parsed into the other controllers' data, not into this
 		// object.
-		GameHelper.Instance.AltaRix.adServer.Data.parse(jsonAdsInfo.ToString());
+		if(jsonAdsInfo != null) GameHelper.Instance.AltaRix.adServer.Data.parse(jsonAdsInfo.ToString());
 		
 		JSONObject jsonUserInfo = json["userinfo"];
 		Debug.Log("userinfo: " + jsonUserInfo);
-		GameHelper.Instance.AltaRix.userInfo.Data.parse(jsonUserInfo.ToString());
+		if(jsonUserInfo != null) GameHelper.Instance.AltaRix.userInfo.Data.parse(jsonUserInfo.ToString());
 		
 	}
 	

@@ -24,17 +24,12 @@ public class TKTopHighScore : BaseDataStruct{
 			Debug.Log("string json data" + str);
 			JSONObject root = new JSONObject(str, -2, false, false);
 			if(root.IsArray){
-				// Parsing a user writes the global identity, so the local player's is put back.
-				int localId = APIConsts.userid;
-				string localName = APIConsts.userName;
 				// The array is sized to match the response, so an empty array gives zero users.
 				mUserInfo = new TKUserInfo[root.Count];
 				for(int i = 0; i < root.Count; i++){
 					TKUserInfo userInfo = new TKUserInfo(root[i].ToString());
 					mUserInfo[i] = userInfo;
 				}
-				APIConsts.userid = localId;
-				APIConsts.userName = localName;
 			}else{
 				Debug.Log("this is not json array ");
 			}

@@ -70,10 +70,12 @@ public class TKUserInfo : BaseDataStruct{
 				username = this.root["username"].ToString();
 				register_date = this.root["register_date"].ToString();
 				
-				// Parsing a user also sets the global user id and name, which later score posts
-				// read.
-				APIConsts.userid = id;
-				APIConsts.userName = username;
+				// Parsing the user of this device also sets the global user id and name, which later
+				// score posts read; other players' entries leave them alone.
+				if(deviceID == APIConsts.deviceid){
+					APIConsts.userid = id;
+					APIConsts.userName = username;
+				}
 			}else if(root.Count > 0){
 				this.root = 	(Dictionary<string, object>)MiniJSON.Json.Deserialize(obj);
 				int.TryParse(this.root["id"].ToString(), out id);
@@ -81,8 +83,10 @@ public class TKUserInfo : BaseDataStruct{
 				username = this.root["username"].ToString();
 				register_date = this.root["register_date"].ToString();
 				
-				APIConsts.userid = id;
-				APIConsts.userName = username;
+				if(deviceID == APIConsts.deviceid){
+					APIConsts.userid = id;
+					APIConsts.userName = username;
+				}
 			}
 		} catch (System.Exception exc) {
 			Debug.Log(exc.Message);
@@ -95,7 +99,8 @@ public class TKUserInfo : BaseDataStruct{
 				// The scores key is "own", then the product name with its first letter
 				// upper-cased, then "highscore".
 				string highscoreName = "own" + Utils.firstCharToUpper(APIConsts.PRODUCT_NAME)+"highscore";
-				JSONObject highscoreObject = root[highscoreName];
+				// Of an array, the scores of its first element are read, as for the user fields.
+				JSONObject highscoreObject = (root.IsArray ? root[0] : root)[highscoreName];
 				if(highscoreObject.IsArray && highscoreObject.Count > 0){
 					highscores = new TKHighScore[highscoreObject.Count];
 					for(int i = 0; i < highscoreObject.Count; i ++){

@@ -55,12 +55,12 @@ public class UserInfoController : BaseDataController {
 	}
 	
 	/// <summary>
-	/// Sends the current device id and APIConsts.userName; the reply is parsed back into Data and
-	/// updates the global user id.
+	/// Sends the device id and name that CreateUserInServer put in Data, or else the current device id
+	/// and APIConsts.userName; the reply is parsed back into Data and updates the global user id.
 	/// </summary>
 	public void CreateUser(float timeout){
-		Data.DeviceID = APIConsts.deviceid;
-		Data.UserName = APIConsts.userName;
+		if(string.IsNullOrEmpty(Data.DeviceID)) Data.DeviceID = APIConsts.deviceid;
+		if(string.IsNullOrEmpty(Data.UserName)) Data.UserName = APIConsts.userName;
 		JSONObject root = Data.build();
 		Dictionary<string, string> headers = new Dictionary<string, string>();
 		headers.Add("datatype", "json");
