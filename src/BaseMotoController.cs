@@ -846,9 +846,8 @@ public class BaseMotoController : Photon.PunBehaviour
             float distance = playerPlane.GetDistanceToPoint(playerPos);
             // is out off road distance  
             AIWaypoint playerwaypointData = waypoints[currentWaypoint].GetComponent<AIWaypoint>();
-            // Off road past two thirds of the waypoint width; the distance is signed, so only one
-            // side is caught by this test.
-            if (distance > playerwaypointData.wayWidth *2/3)
+            // Off road past two thirds of the waypoint width, on either side.
+            if (Mathf.Abs(distance) > playerwaypointData.wayWidth *2/3)
             {
                 IsOutOffRoad = true;
             }

@@ -37,6 +37,7 @@ public class ObstacleHistory
     {
         this.name = objHit.transform.gameObject.name;
         this.hit = objHit;
+        this.rayPos = rayPos;
         this.rayStartObj = rayStartObj;
         this.steerAngle = steer;
         this.accel = accel;
@@ -50,6 +51,7 @@ public class ObstacleHistory
     {
         this.name = objHit.transform.gameObject.name;
         this.hit = objHit;
+        this.rayPos = rayPos;
         this.rayStartObj = rayStartObj;
         this.steerAngle = steer;
         this.accel = accel;

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.Collections.Generic;
 
 /// <summary>
 /// Spawns particle prefabs, gives every renderer the same sorting layer and order, starts them, and
@@ -7,6 +8,9 @@ using System.Collections;
 /// </summary>
 public class ParticleManager : MonoBehaviour
 {
+    // Clones put under another parent, where DestroyAllParticle's search does not reach.
+    private List<GameObject> parentedParticles = new List<GameObject>();
+
     public ParticleManager()
     {
     }
@@ -80,7 +84,8 @@ public class ParticleManager : MonoBehaviour
         {
             childPariticle.GetComponent<Renderer>().sortingLayerName = layerName;
             childPariticle.GetComponent<Renderer>().sortingOrder = order;
-            if (!IsEnit)
+            // The root's own emitter is in this list too and has already had its burst.
+            if (!IsEnit && childPariticle != particle)
             {
                 childPariticle.Emit(emitNo);
             }
@@ -128,7 +133,11 @@ public class ParticleManager : MonoBehaviour
     private void DestroyGameObject(GameObject obj, float delayTime)
     {
         // The delay is in seconds. The coroutine runs on this manager, so StopAllCoroutines in
-        // DestroyAllParticle cancels every pending despawn.
+        // DestroyAllParticle cancels every pending despawn, and despawns the clones it cancelled.
+        if (obj.transform.parent != transform)
+        {
+            parentedParticles.Add(obj);
+        }
         StartCoroutine(DestroyWithDelay(obj,delayTime));
     }
 
@@ -141,6 +150,7 @@ public class ParticleManager : MonoBehaviour
         {
             TrashMan.despawn(obj);
         }
+        parentedParticles.Remove(obj);
     }
 
     public void DestroyAllParticle()
@@ -148,8 +158,13 @@ public class ParticleManager : MonoBehaviour
         try
         {
             // Pending timed despawns are cancelled first. Then every particle object under this
-            // manager is despawned with zero delay, both ParticleSystem and ParticleEmitter kinds.
+            // manager, or cloned under another parent, is despawned with zero delay, both
+            // ParticleSystem and ParticleEmitter kinds.
             StopAllCoroutines();
+            foreach (GameObject obj in parentedParticles.ToArray())
+            {
+                StartCoroutine(DestroyWithDelay(obj,0));
+            }
 
             ParticleSystem[] childPaticles = GetComponentsInChildren<ParticleSystem>();
             if (childPaticles.Length > 0)

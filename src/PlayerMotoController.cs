@@ -142,6 +142,7 @@ public class PlayerMotoController : BaseMotoController {
         // 2 = right
         // 3 = hit on the requested side
         int side = 0;
+        leftSideDistance = rightSideDistance = 0;
         if (Physics.Linecast(leftFrontSideGO.transform.position, leftFrontSideEndGO.transform.position, out hitLSide, visibleLayers.value))
         {
             leftSideDistance = hitLSide.distance;
@@ -167,9 +168,7 @@ public class PlayerMotoController : BaseMotoController {
 
         if (Physics.Linecast(leftRearSideGO.transform.position, leftRearSideEndGO.transform.position, out hitLSide, visibleLayers.value))
         {
-            // Keeps the nearer of the front and rear hits. The distance fields carry over from
-            // earlier calls, so a stale smaller value can remain when the front probe missed this
-            // time.
+            // Keeps the nearer of the front and rear hits of this call.
             if (leftSideDistance == 0 || leftSideDistance > hitLSide.distance)
             {
                 leftSideDistance = hitLSide.distance;

@@ -279,8 +279,9 @@ public class RaceManager : Photon.PunBehaviour {
           IngameMenuManager.Instance.hudMenu.UpdateRacingResult (P1st, P2st, P3st,
             player.Order + ". You", player.Order > 3);
 
-          if (isRacefinished) {
-            // Publishing ENDRACE is what lets other clients' IsAllPlayerFinished pass.
+          if (IsPlayerFinished ()) {
+            // Publishing ENDRACE once the local rider has finished is what lets other clients'
+            // IsAllPlayerFinished pass.
             SetPhotonPlayerStatus (PlayerStatus.ENDRACE);
           }
           yield return new WaitForSeconds (1f);
@@ -294,9 +295,9 @@ public class RaceManager : Photon.PunBehaviour {
       }
 
       private bool IsAllPlayerFinished() {
-        // Online with nobody else left in the room, only the local player's finish ends the race.
+        // Online the race ends once the local player and every other player have finished.
         if (PhotonNetwork.otherPlayers !=null && PhotonNetwork.otherPlayers.Length > 0){
-          return IsOrtherPlayerSameState (PlayerStatus.ENDRACE);
+          return IsPlayerFinished () && IsOrtherPlayerSameState (PlayerStatus.ENDRACE);
         }
         return IsPlayerFinished ();
       }
@@ -360,8 +361,11 @@ public class RaceManager : Photon.PunBehaviour {
         if (LevelLoadManager.Instance.IsMultiplayer) {
           if (!PhotonNetwork.isMasterClient) {
             // Clients resort using the FinishTime and distance values just received from the
-            // master.
+            // master, and number the riders again in that order.
             SortedMotoPlayers = SortedMotoPlayers.OrderBy (x => x.FinishTime).ThenByDescending (y => y.currentRaceLenght).ToList ();
+            for (int i = 0; i < SortedMotoPlayers.Count; i++) {
+              SortedMotoPlayers [i].Order = i + 1;
+            }
           }
         }
         if (SortedMotoPlayers != null) {
@@ -463,9 +467,8 @@ public class RaceManager : Photon.PunBehaviour {
         Resources.UnloadUnusedAssets ();
         int driverNumber = LevelLoadManager.Instance.AIDriverNo;
  
-        // This checks only the AI count against the grid, not the human offset, so startIndex +
-        // driverNumber can still exceed startPoints.
-        if (driverNumber > startPoints.Count) {
+        // The AI slots after the human ones must all fit on the grid.
+        if (startIndex + driverNumber > startPoints.Count) {
             Debug.Log ("Not enough start point for AI driver");
         } else {
             // Every AI bike faces from grid slot 0 toward slot 1, so at least two start points are
@@ -524,9 +527,8 @@ public class RaceManager : Photon.PunBehaviour {
       private bool IsOrtherPlayerSameState(PlayerStatus status) {
           if (PhotonNetwork.otherPlayers != null && PhotonNetwork.otherPlayers.Length > 0){
             foreach (PhotonPlayer ortherPlayer in PhotonNetwork.otherPlayers) {
-              // Every other player must already have published a status; a missing key throws
-              // here.
-              int ortherStatus = (int)ortherPlayer.customProperties [PLAYERSTATUS];
+              // A player who has published no status yet has not reached any stage.
+              int ortherStatus = ortherPlayer.customProperties.ContainsKey (PLAYERSTATUS) ? (int)ortherPlayer.customProperties [PLAYERSTATUS] : (int)PlayerStatus.NONE;
               IngameMenuManager.Instance.hudMenu.message.text = "Orther Status:" + ortherStatus;
               // A player further along also counts as reached, so a waiting client is not stuck
               // when others have moved on.

@@ -62,6 +62,9 @@ public class SoundController : MonoBehaviour
         {
             Debug.Log("brake sound");
             isPlayingBrakeSound = true;
+            // Cancels any running engine sequence first, so its delayed switch cannot layer a
+            // second clip over the restart.
+            stopEngineSound();
             StartCoroutine(resetEngineSoundSequence());
         }
     }
@@ -147,9 +150,6 @@ public class SoundController : MonoBehaviour
     /// </summary>
     IEnumerator resetEngineSoundSequence()
     {
-        // Cancels any running engine sequence first, so its delayed switch cannot layer a second
-        // clip over this one.
-        stopEngineSound();
         GameHelper.Instance.soundManager.PlaySound(engineSoundstart, enmSoundType.SOUND, true);
         yield return new WaitForSeconds(12);
         GameHelper.Instance.soundManager.StopSound(engineSoundstart);

@@ -96,4 +96,23 @@ public class OnlineTests : GameTest
         Assert.Contains("Ann", screen);
         Assert.False(Find<MenuWaitingRoomController>().btnStartRace.gameObject.activeSelf);
     }
+
+    [Fact]
+    public void AJoinedRiderWaitsForTheOtherAtEachStageAndRidesToItsOwnFinish()
+    {
+        PhotonNetwork.AddRoom("Ann's room", 2, "Ann", new Hashtable { ["locationIndex"] = 0, ["skyboxid"] = 0 });
+        OpenLobby();
+        Do("tap RoomController OnRoomClicked", "wait 2", "tap NetworkManager CallStartRace", "wait 10");
+        var ann = PhotonNetwork.otherPlayers[0];
+        Assert.Null(RaceManager.Instance.player);
+        ann.SetCustomProperties(new Hashtable { ["playerstatus"] = (int)PlayerStatus.STARTRACE });
+        Do("wait 15");
+        Assert.Equal(RaceStatus.Racing, RaceManager.Instance.player.raceStatus);
+        ann.SetCustomProperties(new Hashtable { ["playerstatus"] = (int)PlayerStatus.ENDRACE });
+        Do("wait 5");
+        Assert.Equal(RaceStatus.Racing, RaceManager.Instance.player.raceStatus);
+        Do("wait 90");
+        Assert.Contains("RaceResultController:", Screen);
+        Assert.Equal((int)PlayerStatus.ENDRACE, PhotonNetwork.player.customProperties["playerstatus"]);
+    }
 }

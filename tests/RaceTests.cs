@@ -126,6 +126,17 @@ public class RaceTests : GameTest
         Do("tap IngameHUDMenuController OnFightBtnPressed", "wait 1", "tap IngameHUDMenuController OnFightBtnPressed", "wait 1");
         Assert.Equal(0, near.driverHeath);
         Assert.Equal(1, far.driverHeath);
+        // A rider in reach at the front, then on the same side one out of reach at the rear only: the second is missed.
+        foreach (var (front, rear, side) in new[] { (RaceManager.Instance.AIMotoDrivers[2], RaceManager.Instance.AIMotoDrivers[4], -1f), (RaceManager.Instance.AIMotoDrivers[3], far, 1f) })
+        {
+            front.transform.position = Player.transform.TransformPoint(new Vector3(2.5f * side, 0, 2.5f));
+            Do("tap IngameHUDMenuController OnFightBtnPressed", "wait 1");
+            front.transform.position += new Vector3(0, 0, 100);
+            rear.transform.position = Player.transform.TransformPoint(new Vector3(4.3f * side, 0, -2.5f));
+            Do("tap IngameHUDMenuController OnFightBtnPressed", "wait 1");
+            Assert.Equal(0, front.driverHeath);
+            Assert.Equal(1, rear.driverHeath);
+        }
     }
 
     [Fact]
