@@ -156,13 +156,13 @@ public class BikeItem
 	
 	/// <summary>
 	/// Returns the entry at currentLevel, e.g. "1,1.5,2" at level 1 gives 1.5. Gives
-	/// NegativeInfinity for an empty string or a level past the table. The cache is reparsed only
+	/// NegativeInfinity for a missing or empty string or a level past the table. The cache is reparsed only
 	/// when currentLevel falls outside it.
 	/// </summary>
 	public float getItemValue()
 	{
 		float value = float.NegativeInfinity;
-		if (this.strItemValue != string.Empty) {
+		if (!string.IsNullOrEmpty(this.strItemValue)) {
 			string split = ",";
 			string[] sValues = this.strItemValue.Split (split.ToCharArray ());
 			if(itemValue == null || currentLevel >= itemValue.Length)
@@ -171,7 +171,7 @@ public class BikeItem
 				if(sValues.Length > 0)
 				{
 					for (int i=0; i< sValues.Length; i++) {
-						float.TryParse (sValues[i], out itemValue[i]);
+						float.TryParse (sValues[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out itemValue[i]);
 					}
 					
 					if(currentLevel < itemValue.Length)
@@ -180,7 +180,7 @@ public class BikeItem
 						
 					}
 				}else{
-					float.TryParse (strItemValue, out itemValue[0]);
+					float.TryParse (strItemValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out itemValue[0]);
 				}
 			}
 			else{
@@ -197,7 +197,7 @@ public class BikeItem
 	public int getItemPrice()
 	{
 		int value = int.MinValue;
-		if (this.strPriceValue != string.Empty) {
+		if (!string.IsNullOrEmpty(this.strPriceValue)) {
 			string split = ",";
 			string[] sValues = this.strPriceValue.Split (split.ToCharArray ());
 			if(price == null || currentLevel >= price.Length)
@@ -234,7 +234,7 @@ public class BikeItem
 	public int getItemPrice(int level)
 	{
 		int value = int.MinValue;
-		if (this.strPriceValue != string.Empty) {
+		if (!string.IsNullOrEmpty(this.strPriceValue)) {
 			string split = ",";
 			string[] sValues = this.strPriceValue.Split (split.ToCharArray ());
 			if(price == null || level >= price.Length)

@@ -601,8 +601,8 @@ public class InAppAssets : IStoreAssets {
 		"com.syvivo.motoracing.moto_harley_Accel",                   
 		"moto_harley_Accel_update3",                      
 		"moto_harley_Accel_update1",                      
-		"Harley Acceleration update 6",                 
-		"Harley Acceleration update 6",                 
+		"Harley Acceleration update 2",                 
+		"Harley Acceleration update 2",                 
 		"moto_harley_Accel_update2",                      
 		new PurchaseWithVirtualItem(RALLARIA_CURRENCY_ITEM_ID, LevelLoadManager.Instance.Harley.accelerFactor.getItemPrice(2)));
 	
@@ -947,8 +947,8 @@ public class InAppAssets : IStoreAssets {
 		"com.syvivo.motoracing.moto_honda_cbr_Accel",                     
 		"moto_Honda_CBR_Accel_update3",                      
 		"moto_Honda_CBR_Accel_update1",                    
-		"HondaCBR Acceleration update 6",                 
-		"HondaCBR Acceleration update 6",         
+		"HondaCBR Acceleration update 2",                 
+		"HondaCBR Acceleration update 2",         
 		"moto_Honda_CBR_Accel_update2",                     
 		new PurchaseWithVirtualItem(RALLARIA_CURRENCY_ITEM_ID, LevelLoadManager.Instance.HondaCBR.accelerFactor.getItemPrice(2)));
 	
@@ -1293,8 +1293,8 @@ public class InAppAssets : IStoreAssets {
 		"com.syvivo.motoracing.moto_honda_crv_Accel",                     
 		"moto_HONDA_CRV_Accel_update3",                      
 		"moto_HONDA_CRV_Accel_update1",                    
-		"HondaCRV Acceleration update 6",                 
-		"HondaCRV Acceleration update 6",         
+		"HondaCRV Acceleration update 2",                 
+		"HondaCRV Acceleration update 2",         
 		"moto_HONDA_CRV_Accel_update2",                     
 		new PurchaseWithVirtualItem(RALLARIA_CURRENCY_ITEM_ID, LevelLoadManager.Instance.HondaCRV.accelerFactor.getItemPrice(2)));
 	
@@ -1638,8 +1638,8 @@ public class InAppAssets : IStoreAssets {
 		"com.syvivo.motoracing.moto_yamaha_xsm_Accel",                     
 		"moto_YAMAHA_XSM_Accel_update3",                      
 		"moto_YAMAHA_XSM_Accel_update1",                    
-		"YamahaXSM Acceleration update 6",                 
-		"YamahaXSM Acceleration update 6",         
+		"YamahaXSM Acceleration update 2",                 
+		"YamahaXSM Acceleration update 2",         
 		"moto_YAMAHA_XSM_Accel_update2",                     
 		new PurchaseWithVirtualItem(RALLARIA_CURRENCY_ITEM_ID, LevelLoadManager.Instance.YamahaXSM.accelerFactor.getItemPrice(2)));
 	
@@ -1987,8 +1987,8 @@ public class InAppAssets : IStoreAssets {
 		"com.syvivo.motoracing.moto_kawasaki_xz7rr_Accel",                     
 		"moto_KAWASAKI_XZ7RR_Accel_update3",                      
 		"moto_KAWASAKI_XZ7RR_Accel_update1",                    
-		"Kawasaki_SZ7RR Acceleration update 6",                 
-		"Kawasaki_SZ7RR Acceleration update 6",         
+		"Kawasaki_SZ7RR Acceleration update 2",                 
+		"Kawasaki_SZ7RR Acceleration update 2",         
 		"moto_KAWASAKI_XZ7RR_Accel_update2",                     
 		new PurchaseWithVirtualItem(RALLARIA_CURRENCY_ITEM_ID, LevelLoadManager.Instance.Kawasaki_SZ7RR.accelerFactor.getItemPrice(2)));
 	

@@ -250,6 +250,8 @@ public class IngameHUDMenuController : BaseMenuController {
 
 	public override void HandleBackey() {
 		Utils.PlaySound(GameConst.GameSound.sfx_button_back);
+		// Back pauses as the pause button does.
+		Time.timeScale = 0;
 		IngameMenuManager.Instance.ShowIngameMenu();
 	}
 

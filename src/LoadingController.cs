@@ -44,6 +44,7 @@ public class LoadingController : MonoBehaviour
 	{
 		if(IsEnabled==true)
 		{
+			Show (IsEnabled);
 			loadingType = LoadingType.NORMAL;
 			Reload ();
 		}
@@ -58,6 +59,7 @@ public class LoadingController : MonoBehaviour
 	{
 		if(IsEnabled==true)
 		{
+			Show (IsEnabled);
 			loadingType = LoadingType.PROGRESSBAR;
 			Reload ();
 		}

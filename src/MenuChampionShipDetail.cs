@@ -42,7 +42,7 @@ public class MenuChampionShipDetail : BaseMenuRaceSelection
             // With more than two items the panel is shifted so the first items stay in view.
             if (ItemSize > 2)
             {
-                rect.localPosition = new Vector2(rect.localPosition.x + panelSize / 2 - ItemWidth, rect.localPosition.y);
+                rect.localPosition = new Vector2(panelSize / 2 - ItemWidth, rect.localPosition.y);
             }
         }
     }
@@ -100,6 +100,8 @@ public class MenuChampionShipDetail : BaseMenuRaceSelection
             btnContinue.SetActive(false);    
         }
 
+        // Start shows unless the championship is locked below.
+        btnStart.SetActive(true);
         // The first championship has no predecessor and is never locked.
         if(_championship.ChampionshipID < 1)
         {

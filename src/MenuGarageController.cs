@@ -94,6 +94,7 @@ public class MenuGarageController : BaseMenuController {
 		// for an unowned bike, the other for an owned one.
 		btnBuy.gameObject.SetActive(!bikeInfo.Bought);
 		EnableUpgradeBtn(bikeInfo.Bought);		
+		priceText.text = bikeInfo.Price.ToString();
 		
 	}
 	

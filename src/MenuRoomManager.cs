@@ -57,7 +57,7 @@ public class MenuRoomManager : BaseMenuController
         }
         
         loadingPanel.SetActive(false);
-        if ((Time.time - startConnect) > connectedTimeout)
+        if (!PhotonNetwork.connected)
         {
             messageText.text = errorMessage;
             messageText.color = Color.red;
@@ -145,7 +145,8 @@ public class MenuRoomManager : BaseMenuController
         if (PhotonNetwork.connected)
         {
             RoomInfo[] rms = PhotonNetwork.GetRoomList();
-            for (int i = 0; i < rms.Length; i++)
+            // Only as many rooms as there are slots are shown.
+            for (int i = 0; i < rms.Length && i < rooms.Length; i++)
             {
                 rooms[i].gameObject.SetActive(true);
                 rooms[i].UpdateStatus(rms[i].name, rms[i].playerCount, rms[i].maxPlayers, rms[i].open);

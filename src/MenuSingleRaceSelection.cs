@@ -25,8 +25,8 @@ public class MenuSingleRaceSelection : BaseMenuRaceSelection
         }
         RectTransform rect = ImageParrent.GetComponent<RectTransform>();
         rect.SetSize(new Vector2(panelSize, ItemHeight * 1.5f));
-        // Moves the panel right by half its width so the first item starts in view.
-        rect.localPosition = new Vector2(rect.localPosition.x + panelSize / 2, 0);
+        // Puts the panel right by half its width so the first item starts in view.
+        rect.localPosition = new Vector2(panelSize / 2, 0);
     }
 
     public void BuildItemData()

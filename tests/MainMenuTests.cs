@@ -93,9 +93,12 @@ public class MainMenuTests : GameTest
         Assert.Contains("Coast Road | Desert Run | Forest Loop | Mountain Pass", Screen);
         var tiles = Object.FindObjectsOfType<RaceItemController>();
         Assert.Equal(new[] { false, false, false, true }, System.Array.ConvertAll(tiles, t => t.lockIcon.gameObject.activeSelf));
+        var panel = Menu<MenuSingleRaceSelection>().ImageParrent.transform;
+        float x = panel.localPosition.x;
         LevelLoadManager.Instance.playerData.SingleRaceData[2].IsFinished = true;
         Do("tap MenuSelectGameMode OnSingleRaceBtnclicked");
         Assert.False(Object.FindObjectsOfType<RaceItemController>()[3].lockIcon.gameObject.activeSelf);
+        Assert.Equal(x, panel.localPosition.x);
     }
 
     [Fact]
@@ -122,11 +125,15 @@ public class MainMenuTests : GameTest
         Do("tap MainMenuBikeSelection OnPlayButtonClicked", "tap MenuSelectGameMode OnChampionBtnclicked");
         Assert.Contains("Spring Cup | Summer Cup", Screen);
         Assert.True(Object.FindObjectsOfType<RaceItemController>()[1].lockIcon.gameObject.activeSelf);
+        Do("tap RaceItemController#2 OnItemClicked");
+        Assert.False(Menu<MenuChampionShipDetail>().btnStart.activeSelf);
+        Do("key Escape");
         LevelLoadManager.Instance.playerData.ChampionShipData[0].IsFinished = true;
         Do("tap MenuSelectGameMode OnChampionBtnclicked");
         Assert.False(Object.FindObjectsOfType<RaceItemController>()[1].lockIcon.gameObject.activeSelf);
         Do("tap RaceItemController#1 OnItemClicked");
         Assert.Contains("MenuChampionShipDetail:", Screen);
+        Assert.True(Menu<MenuChampionShipDetail>().btnStart.activeSelf);
         Assert.Contains("Coast Road | Desert Run", Screen);
         Do("tap RaceItemController#2 OnItemClicked");
         Assert.Contains("MenuChampionshipTrackDetail: Desert Run", Screen);

@@ -83,6 +83,17 @@ public class OnlineTests : GameTest
     }
 
     [Fact]
+    public void TheLobbyShowsThreeOfFourRoomsAndKeepsThemUpToDate()
+    {
+        var first = PhotonNetwork.AddRoom("Ann's room", 4, "Ann");
+        foreach (var name in new[] { "Cid", "Dan", "Eve" }) PhotonNetwork.AddRoom(name + "'s room", 4, name);
+        OpenLobby();
+        first.open = false;
+        Do("wait 2");
+        Assert.Contains("Closed", Screen);
+    }
+
+    [Fact]
     public void ARoomInTheListCanBeJoined()
     {
         PhotonNetwork.AddRoom("Ann's room", 4, "Ann", new Hashtable { ["locationIndex"] = 2 });

@@ -57,6 +57,18 @@ public class StoreTests : GameTest
     }
 
     [Fact]
+    public void APartWithoutValuesReadsAsUnsetAndItsDecimalsReadTheSameOnAnyCulture()
+    {
+        Assert.Equal(float.NegativeInfinity, new BikeItem().getItemValue());
+        Assert.Equal(int.MinValue, new BikeItem().getItemPrice());
+        Assert.Equal(int.MinValue, new BikeItem().getItemPrice(0));
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try { Assert.Equal(1.5f, new BikeItem { strItemValue = "1,1.5,2", currentLevel = 1 }.getItemValue()); }
+        finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+    }
+
+    [Fact]
     public void AnUpgradeWithTooLittleGoldOpensTheShop()
     {
         Store.TakeItem(5000);
