@@ -156,8 +156,8 @@ public class BikeItem
 	
 	/// <summary>
 	/// Returns the entry at currentLevel, e.g. "1,1.5,2" at level 1 gives 1.5. Gives
-	/// NegativeInfinity for a missing or empty string or a level past the table. The cache is reparsed only
-	/// when currentLevel falls outside it.
+	/// NegativeInfinity for a missing or empty string or a level past the table. The cache is
+	/// reparsed only when currentLevel falls outside it.
 	/// </summary>
 	public float getItemValue()
 	{
