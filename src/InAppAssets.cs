@@ -25,12 +25,10 @@ public class InAppAssets : IStoreAssets {
 	public const string NO_ADS_LIFETIME_PRODUCT_ID = "com.syvivo.motoracing.no_ads_product";
 
 	/// <summary>
-	/// The third argument is the currency's item id and has to equal RALLARIA_CURRENCY_ITEM_ID. It is
-	/// written out here as a literal rather than using the constant. Every pack and every gold
-	/// price points at the constant, so if the two strings ever differ, packs credit and prices
-	/// debit a currency that was never registered.
+	/// The third argument is the currency's item id. Every pack and every gold price points at the
+	/// same constant, so packs credit and prices debit this currency.
 	/// </summary>
-	public static VirtualCurrency GODL_CURRENCY = new VirtualCurrency("GOLD", string.Empty, "currency_rallaria");
+	public static VirtualCurrency GOLD_CURRENCY = new VirtualCurrency("GOLD", string.Empty, RALLARIA_CURRENCY_ITEM_ID);
 
 	//<!--Harley-->
 	public const string HARLEY_PRODUCT_ID = "com.syvivo.motoracing.moto_harley";
@@ -415,7 +413,7 @@ public class InAppAssets : IStoreAssets {
 		"ONE_NITRO",                        // name
 		"buy one NITRO",                    // description
 		NITRO_ID,                       // item id
-		new PurchaseWithVirtualItem(RALLARIA_CURRENCY_ITEM_ID, 1000));
+		new PurchaseWithVirtualItem(RALLARIA_CURRENCY_ITEM_ID, (int)VirtualGoodPrice.NITRO));
 
 
 	/// <summary>
@@ -2194,7 +2192,7 @@ public class InAppAssets : IStoreAssets {
 	/// <returns>The currencies.</returns>
 	public VirtualCurrency[] GetCurrencies() {
 		// The only currency. Every gold price and every pack refers to it through its item id.
-		return new VirtualCurrency[]{GODL_CURRENCY};
+		return new VirtualCurrency[]{GOLD_CURRENCY};
 	}
 	
 	/// <summary>
