@@ -53,8 +53,7 @@ public class PlayerInfo {
 				xmlSerializer.Serialize(textWriter, this);
 				strSave = textWriter.ToString();
 			}
-			string key = "playerInfo";
-			PlayerPrefs.SetString(key,strSave);
+			PlayerPrefs.SetString(LevelLoadManager.PLAYER_DATA_KEY,strSave);
 			// Writes preferences to disk now instead of at application quit.
 			PlayerPrefs.Save();
 		}

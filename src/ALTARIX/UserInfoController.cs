@@ -70,8 +70,7 @@ public class UserInfoController : BaseDataController {
 		
 		Debug.Log("Json data:" + root.ToString());
 		
-		// The path is given literally here instead of through APIConsts like the other requests.
-		BuildWWW("createuser", postData, headers, timeout);
+		BuildWWW(APIConsts.CREATE_USER, postData, headers, timeout);
 		SendData();
 	}
 }
