@@ -277,12 +277,9 @@ public class APIConsts : MonoBehaviour
 	{
 		get
 		{
-			// The first assignment is overwritten at once, so the fallback is always the Android
-			// default "100". Only a stored GAME_VERSION changes the result.
-			string gameVersion = GAME_VERSION_DEFAULT_WINDOW;
-			gameVersion = GAME_VERSION_DEFAULT_ANDROID;
-			
-			return 	PlayerPrefs.GetString(GAME_VERSION, gameVersion);
+			// The fallback is the Android default "100". Only a stored GAME_VERSION changes the
+			// result.
+			return 	PlayerPrefs.GetString(GAME_VERSION, GAME_VERSION_DEFAULT_ANDROID);
 		}
 	}
 

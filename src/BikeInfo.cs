@@ -163,8 +163,7 @@ public class BikeItem
 	{
 		float value = float.NegativeInfinity;
 		if (!string.IsNullOrEmpty(this.strItemValue)) {
-			string split = ",";
-			string[] sValues = this.strItemValue.Split (split.ToCharArray ());
+			string[] sValues = this.strItemValue.Split (',');
 			if(itemValue == null || currentLevel >= itemValue.Length)
 			{
 				itemValue = new float[sValues.Length];
@@ -198,8 +197,7 @@ public class BikeItem
 	{
 		int value = int.MinValue;
 		if (!string.IsNullOrEmpty(this.strPriceValue)) {
-			string split = ",";
-			string[] sValues = this.strPriceValue.Split (split.ToCharArray ());
+			string[] sValues = this.strPriceValue.Split (',');
 			if(price == null || currentLevel >= price.Length)
 			{
 				if(sValues.Length > 0)
@@ -235,8 +233,7 @@ public class BikeItem
 	{
 		int value = int.MinValue;
 		if (!string.IsNullOrEmpty(this.strPriceValue)) {
-			string split = ",";
-			string[] sValues = this.strPriceValue.Split (split.ToCharArray ());
+			string[] sValues = this.strPriceValue.Split (',');
 			if(price == null || level >= price.Length)
 			{
 				if(sValues.Length > 0)

@@ -114,9 +114,8 @@ public class SocialProfileManager : MonoBehaviour
         string appCaption = "SyviVo";
         string description = "I got " + APIConsts.highScore + " score. So excited!!!";
         string picUrl = APIConsts.SHARE_PICTURE_URL;
-        string linkUrl = string.Empty;
         // The link is always the Android rate link, on every platform.
-        linkUrl = APIConsts.ANDROID_RATE_LINK;
+        string linkUrl = APIConsts.ANDROID_RATE_LINK;
 
         if (Soomla.Profile.SoomlaProfile.IsLoggedIn(targetProvider))
         {

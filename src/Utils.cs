@@ -246,16 +246,16 @@ public class Utils : MonoBehaviour
         // duplicates.
         if (recycle_bin == null)
         {
-            TrashManRecycleBin trasbin = new TrashManRecycleBin();
-            trasbin.prefab = go;
-            trasbin.instancesToPreallocate = instancesToPreallocate;
+            TrashManRecycleBin trashBin = new TrashManRecycleBin();
+            trashBin.prefab = go;
+            trashBin.instancesToPreallocate = instancesToPreallocate;
             // The bin survives scene loads and, every 60 interval units, culls excess instances
             // down to none kept.
-            trasbin.persistBetweenScenes = true;
-            trasbin.cullInterval = 60;
-            trasbin.instancesToMaintainInPool = 0;
-            trasbin.cullExcessPrefabs = true;
-            TrashMan.manageRecycleBin(trasbin);
+            trashBin.persistBetweenScenes = true;
+            trashBin.cullInterval = 60;
+            trashBin.instancesToMaintainInPool = 0;
+            trashBin.cullExcessPrefabs = true;
+            TrashMan.manageRecycleBin(trashBin);
         }
     }
 

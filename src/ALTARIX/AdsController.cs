@@ -158,7 +158,7 @@ public class TKAds : ALTARIX.BaseDataStruct{
 						bannerID = root["banner_id"].ToString();
 						fullscreenID = root["fullscreen_id"].ToString();
 						videoID = root["video_id"].ToString();
-						linkID = root["link_id"].ToString().ToString();
+						linkID = root["link_id"].ToString();
 						popupID = root["popup_id"].ToString();
 					}
 				}else{
@@ -178,7 +178,7 @@ public class TKAds : ALTARIX.BaseDataStruct{
 					bannerID = obj["banner_id"].ToString();
 					fullscreenID = obj["fullscreen_id"].ToString();
 					videoID = obj["video_id"].ToString();
-					linkID = obj["link_id"].ToString().ToString();
+					linkID = obj["link_id"].ToString();
 					popupID = obj["popup_id"].ToString();
 			}
 		} catch (System.Exception exc) {

@@ -136,10 +136,8 @@ public class BaseDataController : MonoBehaviour {
 	}
 	
 	public IEnumerator StartCheckTimeOut (){
-		int count = 0;
 		// The loop ends as soon as the status leaves REQUESTING, whichever coroutine changed it.
 		while(mRequestStatus == RequestStatus.REQUESTING) {
-			count++;
 			yield return new WaitForSeconds(1);
 			CheckTimeOut();
 		}
