@@ -66,7 +66,7 @@ public class MotoManager : MonoBehaviour
     public static GameObject CreateBike(MotoModel model, Transform startPoint)
     {
         GameObject prefab = Resources.Load<GameObject>(GameConst.motoPrefabPath + model);
-        return (GameObject)Instantiate(prefab, startPoint.position, startPoint.rotation);
+        return Instantiate(prefab, startPoint.position, startPoint.rotation);
     }
 
     /// <summary>

@@ -17,7 +17,7 @@ public class ParticleManager : MonoBehaviour
 
     public GameObject CloneParticle(GameObject template, Vector3 pos, string layerName, int order, float destroyTime, GameObject parent = null)
     {
-        GameObject particleObject = (GameObject)GameObject.Instantiate(template, pos, Quaternion.identity);
+        GameObject particleObject = GameObject.Instantiate(template, pos, Quaternion.identity);
         if (parent != null)
         {
             particleObject.transform.parent = parent.transform;
@@ -39,14 +39,14 @@ public class ParticleManager : MonoBehaviour
         }
         // GetComponentsInChildren includes the root's own component, so the root's layer, order
         // and Play are applied again here.
-        ParticleSystem[] childPaticles = particleObject.GetComponentsInChildren<ParticleSystem>();
-        if (childPaticles.Length > 0)
+        ParticleSystem[] childParticles = particleObject.GetComponentsInChildren<ParticleSystem>();
+        if (childParticles.Length > 0)
         {
-            foreach (ParticleSystem childPariticle in childPaticles)
+            foreach (ParticleSystem childParticle in childParticles)
             {
-                childPariticle.GetComponent<Renderer>().sortingLayerName = layerName;
-                childPariticle.GetComponent<Renderer>().sortingOrder = order;
-                childPariticle.Play();
+                childParticle.GetComponent<Renderer>().sortingLayerName = layerName;
+                childParticle.GetComponent<Renderer>().sortingOrder = order;
+                childParticle.Play();
             }
         }
         DestroyGameObject(particleObject, destroyTime);
@@ -59,7 +59,7 @@ public class ParticleManager : MonoBehaviour
     /// </summary>
     public GameObject CloneParticleEmitter(GameObject template, Vector3 pos, string layerName, int order, int emitNo, float destroyTime, bool IsEnit = true, GameObject parent = null)
     {
-        GameObject particleObject = (GameObject)GameObject.Instantiate(template, pos, Quaternion.identity);
+        GameObject particleObject = GameObject.Instantiate(template, pos, Quaternion.identity);
         if (parent != null)
         {
             particleObject.transform.parent = parent.transform;
@@ -79,17 +79,17 @@ public class ParticleManager : MonoBehaviour
             }
             particle.emit = true;
         }
-        ParticleEmitter[] childPaticles = particleObject.GetComponentsInChildren<ParticleEmitter>();
-        foreach (ParticleEmitter childPariticle in childPaticles)
+        ParticleEmitter[] childParticles = particleObject.GetComponentsInChildren<ParticleEmitter>();
+        foreach (ParticleEmitter childParticle in childParticles)
         {
-            childPariticle.GetComponent<Renderer>().sortingLayerName = layerName;
-            childPariticle.GetComponent<Renderer>().sortingOrder = order;
+            childParticle.GetComponent<Renderer>().sortingLayerName = layerName;
+            childParticle.GetComponent<Renderer>().sortingOrder = order;
             // The root's own emitter is in this list too and has already had its burst.
-            if (!IsEnit && childPariticle != particle)
+            if (!IsEnit && childParticle != particle)
             {
-                childPariticle.Emit(emitNo);
+                childParticle.Emit(emitNo);
             }
-            childPariticle.emit = true;
+            childParticle.emit = true;
         }
         DestroyGameObject(particleObject, destroyTime);
         return particleObject;
@@ -97,7 +97,7 @@ public class ParticleManager : MonoBehaviour
 
     public void CloneParticle(GameObject template, Vector3 pos, string layerName, int order, Quaternion rotation, float destroyTime, GameObject parent = null)
     {
-        GameObject particleObject = (GameObject)GameObject.Instantiate(template, pos, Quaternion.identity);
+        GameObject particleObject = GameObject.Instantiate(template, pos, Quaternion.identity);
         // The rotation is applied after spawning. This overload returns nothing, so callers cannot
         // keep the object.
         particleObject.transform.rotation = rotation;
@@ -116,14 +116,14 @@ public class ParticleManager : MonoBehaviour
             particle.GetComponent<Renderer>().sortingOrder = order;
             particle.Play();
         }
-        ParticleSystem[] childPaticles = particleObject.GetComponentsInChildren<ParticleSystem>();
-        if (childPaticles.Length > 0)
+        ParticleSystem[] childParticles = particleObject.GetComponentsInChildren<ParticleSystem>();
+        if (childParticles.Length > 0)
         {
-            foreach (ParticleSystem childPariticle in childPaticles)
+            foreach (ParticleSystem childParticle in childParticles)
             {
-                childPariticle.GetComponent<Renderer>().sortingLayerName = layerName;
-                childPariticle.GetComponent<Renderer>().sortingOrder = order;
-                childPariticle.Play();
+                childParticle.GetComponent<Renderer>().sortingLayerName = layerName;
+                childParticle.GetComponent<Renderer>().sortingOrder = order;
+                childParticle.Play();
             }
         }
         DestroyGameObject(particleObject, destroyTime);
@@ -166,18 +166,18 @@ public class ParticleManager : MonoBehaviour
                 StartCoroutine(DestroyWithDelay(obj,0));
             }
 
-            ParticleSystem[] childPaticles = GetComponentsInChildren<ParticleSystem>();
-            if (childPaticles.Length > 0)
+            ParticleSystem[] childParticles = GetComponentsInChildren<ParticleSystem>();
+            if (childParticles.Length > 0)
             {
-                foreach (ParticleSystem childPariticle in childPaticles)
+                foreach (ParticleSystem childParticle in childParticles)
                 {
-                    StartCoroutine(DestroyWithDelay(childPariticle.gameObject,0));
+                    StartCoroutine(DestroyWithDelay(childParticle.gameObject,0));
                 }
             }
-            ParticleEmitter[] childEmittePaticles = GetComponentsInChildren<ParticleEmitter>();
-            foreach (ParticleEmitter childPariticle in childEmittePaticles)
+            ParticleEmitter[] childEmitterParticles = GetComponentsInChildren<ParticleEmitter>();
+            foreach (ParticleEmitter childParticle in childEmitterParticles)
             {
-                StartCoroutine(DestroyWithDelay(childPariticle.gameObject,0));
+                StartCoroutine(DestroyWithDelay(childParticle.gameObject,0));
             }
         }
         catch(System.Exception ex)

@@ -32,7 +32,7 @@ public class RaceResultController : BaseMenuController {
         Vector3 position = new Vector3(0, 130, 0);
         Vector3 scale = new Vector3(1, 1, 1);
         for (int i = 0; i < MaxScoreInitTemplate; i ++) {
-            GameObject newScore = (GameObject)Instantiate(scoreTemplate);
+            GameObject newScore = Instantiate(scoreTemplate);
             newScore.transform.SetParent(panelObject.transform);
             newScore.transform.localPosition = position;
             newScore.transform.localScale = scale;

@@ -48,7 +48,7 @@ public class SoundManager : MonoBehaviour
         }
         else
         {
-            GameObject soundObject = GameObject.Instantiate(soundTemplate) as GameObject;
+            GameObject soundObject = GameObject.Instantiate(soundTemplate);
                       
             // Position has no audible effect here, because spatialBlend 0 makes the sound fully
             // 2D.
@@ -81,7 +81,7 @@ public class SoundManager : MonoBehaviour
         }
         else
         {
-            GameObject soundObject = GameObject.Instantiate(soundTemplate) as GameObject;
+            GameObject soundObject = GameObject.Instantiate(soundTemplate);
             soundObject.transform.parent = this.transform;
             soundObject.transform.position = soundPosition;
 

@@ -44,7 +44,7 @@ public class TrafficCreater : MonoBehaviour {
           if (LevelLoadManager.Instance.IsMultiplayer){
             traffic = PhotonNetwork.Instantiate(trafficName, pos, Quaternion.Euler (0, 180, 0), 0);
           }else{
-            traffic = (GameObject)Instantiate(trafficTemplate [Random.Range(0, trafficTemplate.Length)], pos, Quaternion.Euler (0, 180, 0));
+            traffic = Instantiate(trafficTemplate [Random.Range(0, trafficTemplate.Length)], pos, Quaternion.Euler (0, 180, 0));
 
           }
           traffic.name = hashKey;
