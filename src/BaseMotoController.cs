@@ -67,7 +67,7 @@ public class BaseMotoController : Photon.PunBehaviour
     #endregion
 
     private bool IsHasPlayAnimEnd = false;
-    private bool IsUnderAttaced = false;
+    private bool IsUnderAttacked = false;
     private bool isaccelUsed = false;
 
     protected float timeWrongway = 5;
@@ -518,7 +518,7 @@ public class BaseMotoController : Photon.PunBehaviour
     public void UnderAttacked()
     {
         // Blocks stacking hits while one hit is still being handled.
-        if (!IsUnderAttaced)
+        if (!IsUnderAttacked)
         {
             StartCoroutine(IUnderAttacked());
         }
@@ -537,7 +537,7 @@ public class BaseMotoController : Photon.PunBehaviour
     }
     IEnumerator IUnderAttacked()
     {
-        IsUnderAttaced = true;
+        IsUnderAttacked = true;
         if (driverHeath > 0)
         {
             driverHeath -= 1;
@@ -559,7 +559,7 @@ public class BaseMotoController : Photon.PunBehaviour
             }
         }
         // Reached even when health was already zero, so hits on a downed rider do nothing.
-        IsUnderAttaced = false;
+        IsUnderAttacked = false;
     }
 
     public void PlayAttackSound(GameConst.SOUNDATTACKTYPE kind)
@@ -833,7 +833,6 @@ public class BaseMotoController : Photon.PunBehaviour
             // set same plane Y
             point.y = playerPos.y;
             pointPrevious.y = playerPos.y;
-            AIWaypoint waypointData = waypoints[currentWaypoint].GetComponent<AIWaypoint>();
 
             Plane playerPlane = new Plane();
             Vector3 point12 = point - pointPrevious;

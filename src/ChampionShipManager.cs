@@ -76,7 +76,7 @@ public class ChampionShipManager : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// reset rate result
+	/// reset race result
 	/// </summary>
 	private void ClearRaceResult()
 	{
@@ -108,7 +108,7 @@ public class ChampionShipManager : MonoBehaviour
 		// Tracks.Length.
 		if (currentTrack >= championShipData.Tracks.Length)
 		{
-			championShipData.CalculateRateResult();
+			championShipData.CalculateRaceResult();
 			SoomlaManager.Instance.GiveItem(championShipData.playerFinalResult.gold);
 
 			IngameMenuManager.Instance.raceResultMenu.UpdateScore();

@@ -524,7 +524,7 @@ public class PlayerMotoController : BaseMotoController {
     void ChangeMotoSkin(SkinnedMeshRenderer body, SkinnedMeshRenderer bikerBody, int bodyMatIndex, int bikerMatIndex)
     {
         string path = GameConst.bikeMaterialsPath + motoEngine.motoModel.ToString() + "/Materials/body/body_" + bodyMatIndex;
-        Material mat2 = Resources.Load<Material>(path);
+        Material bodyMat = Resources.Load<Material>(path);
         var mats = body.materials;
         for (int i = 0; i < mats.Length; i++)
         {
@@ -532,15 +532,15 @@ public class PlayerMotoController : BaseMotoController {
             // copies, so the array has to be assigned back.
             if (mats[i].name.Contains("body_"))
             {
-                mats[i] = mat2;
+                mats[i] = bodyMat;
             }
         }
 
         body.materials = mats;
 
         path = GameConst.bikerMaterialsPath + "Biker_" + bikerMatIndex;
-        Material mat1 = Resources.Load<Material>(path);
-        bikerBody.material = mat1;
+        Material bikerMat = Resources.Load<Material>(path);
+        bikerBody.material = bikerMat;
     }
 
     PhotonPlayer GetPhotonPlayer(string photonPlayerName)

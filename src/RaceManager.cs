@@ -119,7 +119,7 @@ public class RaceManager : Photon.PunBehaviour {
         SetPhotonPlayerStatus (PlayerStatus.SCENELOAD);
         // Each wait blocks until every other player has reached at least this stage, so stages
         // must be set in ascending PlayerStatus order.
-        while (!IsOrtherPlayerSameState (PlayerStatus.SCENELOAD)) {
+        while (!IsOtherPlayerSameState (PlayerStatus.SCENELOAD)) {
           yield return new WaitForSeconds (1);
         }
 
@@ -134,7 +134,7 @@ public class RaceManager : Photon.PunBehaviour {
         WaypointSetup ();
         StartPointSetup ();
         SetPhotonPlayerStatus (PlayerStatus.SCENESETUP);
-        while (!IsOrtherPlayerSameState (PlayerStatus.SCENESETUP)) {
+        while (!IsOtherPlayerSameState (PlayerStatus.SCENESETUP)) {
           yield return new WaitForSeconds (1);
         }
 
@@ -150,7 +150,7 @@ public class RaceManager : Photon.PunBehaviour {
 
         CreateNetworkPlayerDriver ();
         SetPhotonPlayerStatus (PlayerStatus.CREATEPLAYER);
-        while (!IsOrtherPlayerSameState (PlayerStatus.CREATEPLAYER)) {
+        while (!IsOtherPlayerSameState (PlayerStatus.CREATEPLAYER)) {
           yield return new WaitForSeconds (1);
         }
 
@@ -161,14 +161,14 @@ public class RaceManager : Photon.PunBehaviour {
         // The room property was set by the master before it reached CREATEPLAYER, so a client
         // reading it after that barrier finds it already published.
         SetPhotonPlayerStatus (PlayerStatus.STARTRACE);
-        //Client get skyboxid in propreties
+        //Client get skyboxid in properties
         if (!PhotonNetwork.isMasterClient) {
           skyboxID = GetSkyboxID ();
           Debug.Log ("GetSkyboxID:" + skyboxID);
         }
         RenderSettings.skybox = skybox [skyboxID];
 
-        while (!IsOrtherPlayerSameState (PlayerStatus.STARTRACE)) {
+        while (!IsOtherPlayerSameState (PlayerStatus.STARTRACE)) {
           yield return new WaitForSeconds (1);
         }
 
@@ -216,7 +216,7 @@ public class RaceManager : Photon.PunBehaviour {
             int waypointCount = (int)((currentTrack.Length / waypointDistance) + 1);
 
             for (int i = 0; i < waypointCount; i ++) {
-                GameObject newWaypoint = (GameObject)Instantiate(waypointTemplate, expectedPos, Quaternion.identity);
+                GameObject newWaypoint = Instantiate(waypointTemplate, expectedPos, Quaternion.identity);
                 waypoints.Add(newWaypoint.transform);
                 expectedPos += direction;
                 AIWaypoint aIWaypoint = newWaypoint.GetComponent<AIWaypoint>();
@@ -243,7 +243,7 @@ public class RaceManager : Photon.PunBehaviour {
 
       private IEnumerator UpdateRacePosition() {
         while (!isRacefinished) {
-          ClearnUpListPlayer();
+          CleanUpListPlayer();
           // Riders who have finished sort ahead by earliest FinishTime; the rest fall back to
           // distance covered, furthest first. This assumes a rider still racing has a FinishTime
           // that sorts after any finished one.
@@ -297,7 +297,7 @@ public class RaceManager : Photon.PunBehaviour {
       private bool IsAllPlayerFinished() {
         // Online the race ends once the local player and every other player have finished.
         if (PhotonNetwork.otherPlayers !=null && PhotonNetwork.otherPlayers.Length > 0){
-          return IsPlayerFinished () && IsOrtherPlayerSameState (PlayerStatus.ENDRACE);
+          return IsPlayerFinished () && IsOtherPlayerSameState (PlayerStatus.ENDRACE);
         }
         return IsPlayerFinished ();
       }
@@ -339,7 +339,7 @@ public class RaceManager : Photon.PunBehaviour {
         BaseMotoController[] listBasemotoController = FindObjectsOfType<BaseMotoController> ();
         if (listBasemotoController != null && listBasemotoController.Length > 0) {
           SortedMotoPlayers = listBasemotoController.ToList ();
-          ClearnUpListPlayer ();
+          CleanUpListPlayer ();
         }
         StartCoroutine (UpdateRacePosition ());
       }
@@ -475,9 +475,9 @@ public class RaceManager : Photon.PunBehaviour {
             // required.
             Quaternion rotation = Quaternion.LookRotation(startPoints[1].position - startPoints[0].position);
             for (int i = 0; i < driverNumber; i++) {
-              // Picks one of the first five MotoModel values; the prefab name must match the enum
+              // Picks one of the MotoModel values before Count; the prefab name must match the enum
               // name for PhotonNetwork.Instantiate.
-              int motoIndex = Random.Range (0, 5);
+              int motoIndex = Random.Range (0, (int)MotoModel.Count);
               MotoModel model = (MotoModel)motoIndex;
               GameObject newAIDriver = PhotonNetwork.Instantiate (model.ToString (), startPoints[startIndex + i].transform.position, rotation, 0);
               if (newAIDriver != null) {
@@ -491,8 +491,8 @@ public class RaceManager : Photon.PunBehaviour {
         return aIDrivers;
       }
 
-      public override void OnPhotonPlayerDisconnected(PhotonPlayer disconnetedPlayer) {
-        Debug.Log(disconnetedPlayer.name + " disconnected...");
+      public override void OnPhotonPlayerDisconnected(PhotonPlayer disconnectedPlayer) {
+        Debug.Log(disconnectedPlayer.name + " disconnected...");
         BaseMotoController playerRemove = null;
         // A rider whose view has lost its owner is treated as the one that left; if several match,
         // only the last is removed.
@@ -506,7 +506,7 @@ public class RaceManager : Photon.PunBehaviour {
       #endregion //Multiplayer
 
       #region Utilities
-      private void ClearnUpListPlayer() {
+      private void CleanUpListPlayer() {
         SortedMotoPlayers.RemoveAll (item => item == null);
         IngameMenuManager.Instance.hudMenu.totalPlayers = SortedMotoPlayers.Count;
       }
@@ -524,15 +524,15 @@ public class RaceManager : Photon.PunBehaviour {
         IngameMenuManager.Instance.hudMenu.message2.text = temp;
       }
 
-      private bool IsOrtherPlayerSameState(PlayerStatus status) {
+      private bool IsOtherPlayerSameState(PlayerStatus status) {
           if (PhotonNetwork.otherPlayers != null && PhotonNetwork.otherPlayers.Length > 0){
-            foreach (PhotonPlayer ortherPlayer in PhotonNetwork.otherPlayers) {
+            foreach (PhotonPlayer otherPlayer in PhotonNetwork.otherPlayers) {
               // A player who has published no status yet has not reached any stage.
-              int ortherStatus = ortherPlayer.customProperties.ContainsKey (PLAYERSTATUS) ? (int)ortherPlayer.customProperties [PLAYERSTATUS] : (int)PlayerStatus.NONE;
-              IngameMenuManager.Instance.hudMenu.message.text = "Orther Status:" + ortherStatus;
+              int otherStatus = otherPlayer.customProperties.ContainsKey (PLAYERSTATUS) ? (int)otherPlayer.customProperties [PLAYERSTATUS] : (int)PlayerStatus.NONE;
+              IngameMenuManager.Instance.hudMenu.message.text = "Orther Status:" + otherStatus;
               // A player further along also counts as reached, so a waiting client is not stuck
               // when others have moved on.
-              if (ortherStatus < (int)status) {
+              if (otherStatus < (int)status) {
                 return false;
               }
             }
@@ -541,9 +541,9 @@ public class RaceManager : Photon.PunBehaviour {
       }
 
       public void SetPhotonPlayerStatus(PlayerStatus status) {
-        ExitGames.Client.Photon.Hashtable propreties = PhotonNetwork.player.customProperties;
-        propreties [PLAYERSTATUS] = (int)status;
-        PhotonNetwork.player.SetCustomProperties (propreties);
+        ExitGames.Client.Photon.Hashtable properties = PhotonNetwork.player.customProperties;
+        properties [PLAYERSTATUS] = (int)status;
+        PhotonNetwork.player.SetCustomProperties (properties);
       }
 
       /// <summary>
@@ -590,9 +590,9 @@ public class RaceManager : Photon.PunBehaviour {
       #region Multiplayer Skybox ID
       //MasterClient will not receive his own request
       public void SetSkyboxID(int id) {
-          ExitGames.Client.Photon.Hashtable propreties = PhotonNetwork.room.customProperties;
-          propreties [SKYBOXID] = id;
-          PhotonNetwork.room.SetCustomProperties (propreties);
+          ExitGames.Client.Photon.Hashtable properties = PhotonNetwork.room.customProperties;
+          properties [SKYBOXID] = id;
+          PhotonNetwork.room.SetCustomProperties (properties);
       }
 
         public int GetSkyboxID() {

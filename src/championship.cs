@@ -44,25 +44,24 @@ public class Championship{
 	/// Totals gold and RaceTime per PlayerName across all tracks, then ranks by total time,
 	/// ascending. For example, 60+70=130 ranks ahead of 65+80=145.
 	/// </summary>
-	public void CalculateRateResult()
+	public void CalculateRaceResult()
 	{
-		Hashtable has = new Hashtable ();
+		Hashtable totals = new Hashtable ();
 		foreach (TrackInfo track in Tracks) {
 			foreach (RaceResult res in track.raceResults) {
-				if(has.ContainsKey(res.PlayerName))
+				if(totals.ContainsKey(res.PlayerName))
 				{
-					RaceResult temp = (RaceResult) has[res.PlayerName];
-					temp.gold+= res.gold;
-					temp.RaceTime += res.RaceTime;
-					has[res.PlayerName] = temp;
+					RaceResult total = (RaceResult) totals[res.PlayerName];
+					total.gold+= res.gold;
+					total.RaceTime += res.RaceTime;
 				}else
 				{
 					// A copy holds the running total, so the track's own result stays as it was.
-					has.Add(res.PlayerName, new RaceResult { PlayerName = res.PlayerName, PlayerBike = res.PlayerBike, RaceTime = res.RaceTime, gold = res.gold });
+					totals.Add(res.PlayerName, new RaceResult { PlayerName = res.PlayerName, PlayerBike = res.PlayerBike, RaceTime = res.RaceTime, gold = res.gold });
 				}
 			}
 		}
-		List<RaceResult> rr = has.Values.Cast<RaceResult>().ToList ();
+		List<RaceResult> rr = totals.Values.Cast<RaceResult>().ToList ();
 		this.finalResults = rr.OrderBy (t => t.RaceTime).ToArray ();
 		for (int i = 0; i < finalResults.Length; i++) {
 			finalResults[i].RacePosition = i + 1;

@@ -50,8 +50,7 @@ public class TrackInfo{
 	/// </summary>
 	public int getRewards(int index)
 	{
-		string split = ",";
-		string [] sps = rewards.Split (split.ToCharArray ());
+		string [] sps = rewards.Split (',');
 		if(index >= sps.Length)
 		{
 			return 0;
