@@ -216,8 +216,8 @@ public class IngameHUDMenuController : BaseMenuController {
 	/// </summary>
 	public void UpdateRPM(float _rpm) {
 		rpm = _rpm;
-		if (rpm > 10000)
-			rpm = 10000;
+		if (rpm > maxRpm)
+			rpm = maxRpm;
 		needleAngle = rpm / maxRpm * maxNeedleAngle;
 		objNeedle.transform.localEulerAngles = new Vector3(0, 0, needleAngle);
 	}

@@ -16,8 +16,8 @@ public class MenuSelectLevel : BaseMenuController {
 
 	public void OnButtonEasyClicked()
 	{
-		// Easy is 10, normal 20 and hard 50; the value is set before the scene load starts.
-		APIConsts.gameLevel = 10;
+		// The value is set before the scene load starts.
+		APIConsts.gameLevel = (int)APIConsts.GameLevel.EASY;
 		Utils.PlaySound(GameConst.GameSound.sfx_button);
 		Utils.LoadLevel(GameConst.CurrentScene);
 		
@@ -25,14 +25,14 @@ public class MenuSelectLevel : BaseMenuController {
 
 	public void OnButtonHardClicked()
 	{
-		APIConsts.gameLevel = 50;
+		APIConsts.gameLevel = (int)APIConsts.GameLevel.HARD;
 		Utils.PlaySound(GameConst.GameSound.sfx_button);
 		Utils.LoadLevel(GameConst.CurrentScene);
 	}
 
 	public void OnButtonNormalClicked()
 	{
-		APIConsts.gameLevel = 20;
+		APIConsts.gameLevel = (int)APIConsts.GameLevel.NORMAL;
 		Utils.PlaySound(GameConst.GameSound.sfx_button);
 		Utils.LoadLevel(GameConst.CurrentScene);
 	}

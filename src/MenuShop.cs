@@ -144,9 +144,9 @@ public class MenuShop : BaseMenuController
         Utils.PlaySound(GameConst.GameSound.sfx_button);
         // Checked against the cached goldBalance, which can lag the store while a count-up
         // animation is running.
-        if (goldBalance >= 1000)
+        if (goldBalance >= (int)VirtualGoodPrice.NITRO)
         {
-            SoomlaManager.Instance.BuyItemWithGoods(0);
+            SoomlaManager.Instance.BuyItemWithGoods(SoomlaManager.VirtualG.NITRO);
         }
         else
         {
@@ -159,10 +159,10 @@ public class MenuShop : BaseMenuController
         Utils.PlaySound(GameConst.GameSound.sfx_button);
         // Five separate single-nitro purchases; the 5000 check is made once up front, not before
         // each buy.
-        if (goldBalance >= 5000)
+        if (goldBalance >= (int)VirtualGoodPrice.NITRO5)
         {
             for (int i = 0; i < 5; i++)
-                SoomlaManager.Instance.BuyItemWithGoods(0);
+                SoomlaManager.Instance.BuyItemWithGoods(SoomlaManager.VirtualG.NITRO);
         }
         else
         {
@@ -271,8 +271,8 @@ public class MenuShop : BaseMenuController
     {
         try
         {
-            // Only the "nitro" good updates this menu; other goods are ignored.
-            if (good.ItemId == "nitro")
+            // Only the nitro good updates this menu; other goods are ignored.
+            if (good.ItemId == InAppAssets.NITRO_ID)
             {
                 StartCoroutine(UpdateTotalNitro(amountAdded));
                 //play nitro sound

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 public class MenuTrackInfo : MonoBehaviour
 {
     private const int MAX_RACE_LAP = 10;
-    private const int MAX_OPPONION = 9;
+    private const int MAX_OPPONENT = 9;
 
     public Text trackName;
     public Text lapText;
@@ -114,7 +114,7 @@ public class MenuTrackInfo : MonoBehaviour
             buttons[1].interactable = true;
         }
 
-        if (LevelLoadManager.Instance.AIDriverNo >= 9)
+        if (LevelLoadManager.Instance.AIDriverNo >= MAX_OPPONENT)
         {
             buttons[2].interactable = false;
         }

@@ -8,8 +8,7 @@ using Soomla.Store;
 public class SoomlaManager : MonoBehaviour
 {
     /// <summary>
-    /// Each value is named after its good in InAppAssets. NITRO is 0, so BuyItemWithGoods(0) buys
-    /// one nitro.
+    /// Each value is named after its good in InAppAssets.
     /// </summary>
     public enum VirtualG
     {
