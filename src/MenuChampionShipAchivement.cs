@@ -94,8 +94,8 @@ public class MenuChampionShipAchivement : MonoBehaviour {
             
         }
 
-        Sprite shopIcon = Resources.Load<Sprite>("sprite/maps/" + _championship.ChampionshipIcon);
-        championIcon.sprite = shopIcon;
+        Sprite icon = Resources.Load<Sprite>("sprite/maps/" + _championship.ChampionshipIcon);
+        championIcon.sprite = icon;
 
         championshipName.text = _championship.ChampionshipName;
         // The opponent count is read from the first track only.
@@ -105,8 +105,7 @@ public class MenuChampionShipAchivement : MonoBehaviour {
         float length = 0;
         for (int i = 0 ; i < _championship.Tracks.Length; i++)
         {
-            TrackInfo _tracnInfo = _championship.Tracks[i];
-            length += _tracnInfo.Length;
+            length += _championship.Tracks[i].Length;
         }
         lenght.text = "Length: " + length + " m";
     }

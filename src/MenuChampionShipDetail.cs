@@ -78,9 +78,9 @@ public class MenuChampionShipDetail : BaseMenuRaceSelection
             
 
             TrackInfo _trackInfo = _championship.Tracks[i];
-            Sprite shopIcon = Resources.Load<Sprite>("sprite/maps/" + _trackInfo.TrackIcon);
+            Sprite icon = Resources.Load<Sprite>("sprite/maps/" + _trackInfo.TrackIcon);
             Button _itemButton = racetemplate.GetComponent<Button>();
-            _itemButton.image.sprite = shopIcon;
+            _itemButton.image.sprite = icon;
             racecontroller.ItemName.text = _trackInfo.TrackName;
 
             //add items to 

@@ -62,9 +62,9 @@ public class MenuChampionship : BaseMenuRaceSelection {
             Championship _championship = LevelLoadManager.Instance.playerData.ChampionShipData[i];
 
             //setdata
-            Sprite shopIcon = Resources.Load<Sprite>("sprite/maps/" + _championship.ChampionshipIcon);
+            Sprite icon = Resources.Load<Sprite>("sprite/maps/" + _championship.ChampionshipIcon);
             Button _itemButton = racetemplate.GetComponent<Button>();
-            _itemButton.image.sprite = shopIcon;
+            _itemButton.image.sprite = icon;
             racecontroller.ItemName.text = _championship.ChampionshipName;
 
             //add items to 

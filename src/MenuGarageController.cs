@@ -227,7 +227,7 @@ public class MenuGarageController : BaseMenuController {
 	public void OnBuyButtonClicked()
 	{
 		Utils.PlaySound(GameConst.GameSound.sfx_button);
-		BuySuccess();
+		BuyBike();
 	}
 
 	/// <summary>
@@ -235,7 +235,7 @@ public class MenuGarageController : BaseMenuController {
 	/// opens. Otherwise the purchase is started, and the screen is redrawn only when the
 	/// good-balance event arrives.
 	/// </summary>
-	void BuySuccess()
+	void BuyBike()
 	{
 		BikeInfo bikeInfo = LevelLoadManager.Instance.playerData.bikeInfos[MainMenuManager.Instance.bikeSelectionMenu.currentBikeIndex];
 		int balance = SoomlaManager.Instance.GetBalance();

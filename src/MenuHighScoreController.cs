@@ -46,7 +46,7 @@ public class MenuHighScoreController : BaseMenuController {
 
         for (int i = 0; i < length; i++)
         {
-            GameObject tempObject = (GameObject)Instantiate(userScoreTemplate);
+            GameObject tempObject = Instantiate(userScoreTemplate);
        
 
             // The parent is set before the local position, so the position is measured from this
@@ -94,9 +94,9 @@ public class MenuHighScoreController : BaseMenuController {
                     {
                         GameObject tempObject = (GameObject)arrScoreText[i];
 
-                        HighScoreUserController h = tempObject.GetComponent<HighScoreUserController>();
+                        HighScoreUserController row = tempObject.GetComponent<HighScoreUserController>();
 
-                        string userName = userInfos[i].UserName.ToString();
+                        string userName = userInfos[i].UserName;
                         int score = 0;
                         // A user's score is the last entry with the current APIConsts.gameMode; a
                         // user with no such entry shows 0.
@@ -110,7 +110,7 @@ public class MenuHighScoreController : BaseMenuController {
 
                       
 
-                        h.UpdateText(userName,score.ToString());
+                        row.UpdateText(userName,score.ToString());
 
                     }
                 }

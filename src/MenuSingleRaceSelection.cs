@@ -38,7 +38,7 @@ public class MenuSingleRaceSelection : BaseMenuRaceSelection
         int x = -panelSize / 2 + ItemWidth / 2 + 50;
         for (int i = 0; i < ItemSize; i++)
         {
-            GameObject GUIItem = (GameObject)Instantiate(raceItemTempalte);
+            GameObject GUIItem = Instantiate(raceItemTempalte);
             RaceItemController ricon = GUIItem.GetComponent<RaceItemController>();
             ricon.raceMode = RaceMode.SingleRace;
             ricon.ItemIndex = i;
@@ -68,9 +68,9 @@ public class MenuSingleRaceSelection : BaseMenuRaceSelection
                     ricon.lockIcon.gameObject.SetActive(true);
                 }
             }
-            Sprite image = (Sprite)Resources.Load<Sprite>("sprite/maps/" + race.trackInfo.TrackIcon);
-            Button button1 = GUIItem.GetComponent<Button>();
-            button1.image.sprite = image;
+            Sprite image = Resources.Load<Sprite>("sprite/maps/" + race.trackInfo.TrackIcon);
+            Button button = GUIItem.GetComponent<Button>();
+            button.image.sprite = image;
             ricon.ItemName.text = race.trackInfo.TrackName;
             items.Add(ricon);
         }

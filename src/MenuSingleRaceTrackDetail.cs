@@ -28,7 +28,7 @@ public class MenuSingleRaceTrackDetail : BaseMenuController
     {
         SingleRace race = LevelLoadManager.Instance.singleRace.currentSingleRaceData;
         //Map image
-        Sprite image = (Sprite)Resources.Load<Sprite>("sprite/maps/" + race.trackInfo.TrackIcon);
+        Sprite image = Resources.Load<Sprite>("sprite/maps/" + race.trackInfo.TrackIcon);
         trackImage.sprite = image;
         //Text name
         trackName.text = race.trackInfo.TrackName;

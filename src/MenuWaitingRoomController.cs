@@ -61,7 +61,7 @@ public class MenuWaitingRoomController : BaseMenuController
         //get current single race data by room map 
         SingleRace race = LevelLoadManager.Instance.singleRace.currentSingleRaceData;
         //Map image
-        Sprite image = (Sprite)Resources.Load<Sprite>("sprite/maps/" + race.trackInfo.TrackIcon);
+        Sprite image = Resources.Load<Sprite>("sprite/maps/" + race.trackInfo.TrackIcon);
         trackImage.sprite = image;
         //Text name
         trackName.text = race.trackInfo.TrackName;
@@ -80,7 +80,7 @@ public class MenuWaitingRoomController : BaseMenuController
         // builder
         for (int i = 0; i < opponent.Length; i++)
         {
-            GameObject opGUI = (GameObject)Instantiate(opponentTemplate, Vector3.zero, Quaternion.identity);
+            GameObject opGUI = Instantiate(opponentTemplate, Vector3.zero, Quaternion.identity);
             RoomOpponentController oController = opGUI.GetComponent<RoomOpponentController>();
             opponent[i] = oController;
             opGUI.transform.SetParent(opponentsObj.transform);

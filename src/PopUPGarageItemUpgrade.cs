@@ -68,10 +68,10 @@ public class PopUPGarageItemUpgrade : MonoBehaviour
     {
         Utils.PlaySound(GameConst.GameSound.sfx_button);
         // The coin check and the upgrade itself both happen in UpGradeItem.
-        UpgradeSuccess();
+        UpgradeCurrentItem();
     }
 
-    void UpgradeSuccess()
+    void UpgradeCurrentItem()
     {
         UpGradeItem(currentItemType);
     }
