@@ -836,11 +836,10 @@ public class BaseMotoController : Photon.PunBehaviour
 
             Plane playerPlane = new Plane();
             Vector3 point12 = point - pointPrevious;
-            Vector3 upVector3 = Vector3.up;
             Vector3 point13 = playerPos - pointPrevious;
             // Normal across the segment, so the plane distance is the signed sideways offset from
             // the road centreline.
-            Vector3 wallLeft = Vector3.Cross(point12, upVector3);
+            Vector3 wallLeft = Vector3.Cross(point12, Vector3.up);
             playerPlane.SetNormalAndPosition(wallLeft, point);
             float distance = playerPlane.GetDistanceToPoint(playerPos);
             // is out off road distance  
